@@ -6,9 +6,7 @@ namespace NM.CONFIG {
     using System.Windows.Forms;
 
     using NM.SERIAL;
-    using DNS;
 
-    using ResolverResponse = System.Collections.Generic.SortedDictionary<string, DnsEntry>;
     using System.Diagnostics;
     using System.Drawing.Text;
     using NM.CONFIG;

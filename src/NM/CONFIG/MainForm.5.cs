@@ -11,23 +11,12 @@ using OpenDNS;
 using NM.SERIAL;
 using NM.NTRIP;
 using NM.UBLOX;
-using NM.NMEA;
-using NM.COMMON;
-using NM.HTM;
-using NM.Download;
 using NM.Server;
 
 namespace NM.CONFIG
 {
     public partial class MainForm : Form
     {
-        /// <summary>
-        /// Module capability flag. -1 means the module name has not been read yet, so rate changes
-        /// are blocked. 0 means a standard module, which cannot use 20Hz or 30Hz. Any other value
-        /// allows every rate.
-        /// </summary>
-        private int enableHighFreq;
-
         void cmbGpsFreq_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (enableHighFreq == -1) return;
@@ -63,12 +52,12 @@ namespace NM.CONFIG
             // At a top rate from 10Hz to 30Hz, only messages 1, 5 and 6 may use the full rate
             // list. Messages 2, 3, 4, 7 and 8 get the 1Hz list, so at most three messages can run
             // fast.
-            if(TOPFREQ._10HZ <= (TOPFREQ) freqIndex && (TOPFREQ)freqIndex <= TOPFREQ._30HZ ) {
-                cmbOutMsg2.Items.AddRange(UBXCFG.getFreqTxt((int)TOPFREQ._1HZ));
-                cmbOutMsg3.Items.AddRange(UBXCFG.getFreqTxt((int)TOPFREQ._1HZ));
-                cmbOutMsg4.Items.AddRange(UBXCFG.getFreqTxt((int)TOPFREQ._1HZ));
-                cmbOutMsg7.Items.AddRange(UBXCFG.getFreqTxt((int)TOPFREQ._1HZ));
-                cmbOutMsg8.Items.AddRange(UBXCFG.getFreqTxt((int)TOPFREQ._1HZ));
+            if(TOPFREQ.Hz30 <= (TOPFREQ) freqIndex && (TOPFREQ)freqIndex <= TOPFREQ.Hz10 ) {
+                cmbOutMsg2.Items.AddRange(UBXCFG.getFreqTxt((int)TOPFREQ.Hz1));
+                cmbOutMsg3.Items.AddRange(UBXCFG.getFreqTxt((int)TOPFREQ.Hz1));
+                cmbOutMsg4.Items.AddRange(UBXCFG.getFreqTxt((int)TOPFREQ.Hz1));
+                cmbOutMsg7.Items.AddRange(UBXCFG.getFreqTxt((int)TOPFREQ.Hz1));
+                cmbOutMsg8.Items.AddRange(UBXCFG.getFreqTxt((int)TOPFREQ.Hz1));
             } else {
                 cmbOutMsg2.Items.AddRange(UBXCFG.getFreqTxt(freqIndex));
                 cmbOutMsg3.Items.AddRange(UBXCFG.getFreqTxt(freqIndex));
@@ -252,7 +241,7 @@ namespace NM.CONFIG
         void cmbOutMsg1_SelectedIndexChanged(object sender, EventArgs e)
         {
             TOPFREQ freqIndex = (TOPFREQ)cmbGpsFreq.SelectedIndex;
-            if (TOPFREQ._10HZ <= freqIndex && freqIndex <= TOPFREQ._30HZ)
+            if (TOPFREQ.Hz30 <= freqIndex && freqIndex <= TOPFREQ.Hz10)
             {
                 if (cmbOutMsg1.SelectedIndex == 1)
                 {
@@ -291,7 +280,7 @@ namespace NM.CONFIG
         void cmbOutMsg5_SelectedIndexChanged(object sender, EventArgs e)
         {
             TOPFREQ freqIndex = (TOPFREQ)cmbGpsFreq.SelectedIndex;
-            if (TOPFREQ._10HZ <= freqIndex && freqIndex <= TOPFREQ._30HZ)
+            if (TOPFREQ.Hz30 <= freqIndex && freqIndex <= TOPFREQ.Hz10)
             {
                 if(cmbOutMsg5.SelectedIndex == 1) {
                     if (cmbOutMsg1.SelectedIndex > 0)
@@ -329,7 +318,7 @@ namespace NM.CONFIG
         void cmbOutMsg6_SelectedIndexChanged(object sender, EventArgs e)
         {
             TOPFREQ freqIndex = (TOPFREQ)cmbGpsFreq.SelectedIndex;
-            if (TOPFREQ._10HZ <= freqIndex && freqIndex <= TOPFREQ._30HZ)
+            if (TOPFREQ.Hz30 <= freqIndex && freqIndex <= TOPFREQ.Hz10)
             {
                 if (cmbOutMsg6.SelectedIndex == 1)
                 {

@@ -19,256 +19,10 @@ namespace NM.CONFIG
 {
 	public partial class MainForm : System.Windows.Forms.Form
 	{
-		private System.ComponentModel.IContainer components;
-		private System.Windows.Forms.TabControl NMEAtabs;
-		private System.Windows.Forms.TabPage tabSTATUS;
-		private System.Windows.Forms.TabPage tabNTRIP;
-		private System.Windows.Forms.StatusBar statusBar1;
-		private System.Windows.Forms.GroupBox groupBox2;
-		private System.Windows.Forms.GroupBox groupBox1;
-		private System.Windows.Forms.Button btnInfoClear;
-		private System.Windows.Forms.Label label5;
-		private System.Windows.Forms.TextBox tbIMSI;
-		private System.Windows.Forms.TextBox tbPhoneNumber;
-		private System.Windows.Forms.Label label4;
-		private System.Windows.Forms.Label label3;
-		private System.Windows.Forms.Label label2;
-		private System.Windows.Forms.Label label1;
-		private System.Windows.Forms.TextBox tbCarrier;
-		
-		private System.Windows.Forms.Label label9;
-		private System.Windows.Forms.GroupBox groupBox3;
-		private System.Windows.Forms.TextBox tbUserServerPort;
-		private System.Windows.Forms.Label lbAPNLength;
-		private System.Windows.Forms.Button btnApplyThisAPN;
-		private System.Windows.Forms.Button btnRefresh;
-		private System.Windows.Forms.TextBox tbAPN;
-		private System.Windows.Forms.TextBox tbMountPoint;
-		private System.Windows.Forms.Label label7;
-		private System.Windows.Forms.Label label6;
-		private System.Windows.Forms.TextBox tbLongitude;
-		private System.Windows.Forms.TextBox tbLatitude;
-		private System.Windows.Forms.Button btnGGA;
-		private System.Windows.Forms.TextBox tbGGA;
-		private System.Windows.Forms.TextBox tbLTE;
-		private System.Windows.Forms.MainMenu mainMenu;
-		private System.Windows.Forms.MenuItem menuItem1;
-		private System.Windows.Forms.MenuItem menuItem_File_Exit;
-		private System.Windows.Forms.ProgressBar Progress;
-		private System.Windows.Forms.Button btnProgram;
-		private System.Windows.Forms.OpenFileDialog dlgOpenFile;
-		private System.Windows.Forms.Label lblMessage;
-		private System.Windows.Forms.Button btnLoadDFU;
-		private System.Windows.Forms.Label lbFilePath;
-		private System.Windows.Forms.ComboBox cmbPorts;
-		private System.Windows.Forms.Button btnConnectDisconnect;
-		private System.Windows.Forms.CheckBox chkSCAN;
-		private System.Windows.Forms.Label label10;
-		private System.Windows.Forms.Button btnLoadIDs;
-		private System.Windows.Forms.Button btnRESET;
-		private System.Windows.Forms.CheckBox ckbAuto;
-		private System.Windows.Forms.Button btnClear;
-		private System.Windows.Forms.TabPage tabFAULT;
-		private System.Windows.Forms.Label label15;
-		private System.Windows.Forms.Label label16;
-		private System.Windows.Forms.Label label17;
-		private System.Windows.Forms.TextBox tbBT;
-		private System.Windows.Forms.Label label13;
-		private System.Windows.Forms.Label label12;
-		private System.Windows.Forms.TabPage tabDevices;
-		private System.Windows.Forms.Label label11;
-		private System.Windows.Forms.TabPage tabFwUpdate;
-		private System.Windows.Forms.Button btnWdgReset;
-		private System.Windows.Forms.Panel panel1;
-		private System.Windows.Forms.CheckBox ckbAutoSend;
-		private System.Windows.Forms.Panel panel2;
-		private System.Windows.Forms.RichTextBox tbRawLog;
-		private System.Windows.Forms.Button btnGpsHangup;
-		private System.Windows.Forms.Button btnLteHangup;
-		private System.Windows.Forms.Button btnReadNtripAccount;
-		private System.Windows.Forms.Button btnRelease;
-		private System.Windows.Forms.Button btnReg;
-		private System.Windows.Forms.Button btnLoginTest;
-		private System.Windows.Forms.TextBox tbPassword;
-		private System.Windows.Forms.Label label38;
-		private System.Windows.Forms.TextBox tbUserID;
-		private System.Windows.Forms.Label label37;
-      private System.Windows.Forms.DataGridView dataGridView1;
-      private System.Windows.Forms.Button btnNTRIPGetSourceTable;
-      private System.Windows.Forms.Label label8;
-      private System.Windows.Forms.Label label34;
-      private System.Windows.Forms.TextBox tbNTRIPPort;
-      private System.Windows.Forms.TextBox tbNTRIPServerIP;
-      private System.Windows.Forms.TextBox tbUserServerIP;
-      private System.Windows.Forms.Label lbUserServerPort;
-      private System.Windows.Forms.Label lbUserServerIP;
-      private System.Windows.Forms.ComboBox cmbDevices;
-      private System.Windows.Forms.Label lbStringResponseLength;
-      private System.Windows.Forms.Label lbStringRequestLength;
-      private System.Windows.Forms.Label label26;
-      private System.Windows.Forms.Label label27;
-      private System.Windows.Forms.TextBox tbStringRequest;
-      private System.Windows.Forms.TextBox tbStringResponse;
-      private System.Windows.Forms.Label lbBinaryResponseLength;
-      private System.Windows.Forms.Label label24;
-      private System.Windows.Forms.Label lbBinaryRequestLength;
-      private System.Windows.Forms.TextBox tbBinaryRequest;
-      private System.Windows.Forms.TextBox tbBinaryResponse;
-      private System.Windows.Forms.Label label25;
-      private System.Windows.Forms.TextBox tbVerticalError;
-      private System.Windows.Forms.TextBox tbNorthError;
-      private System.Windows.Forms.Label label53;
-      private System.Windows.Forms.Label label54;
-      private System.Windows.Forms.Label label48;
-      private System.Windows.Forms.TextBox tbGpsFix;
-      private System.Windows.Forms.TextBox tbEastError;
-      private System.Windows.Forms.TextBox tbNtripStatus;
-      private System.Windows.Forms.Label label49;
-      private System.Windows.Forms.Label label50;
-      private System.Windows.Forms.Label label51;
-      private System.Windows.Forms.Label label52;
-      private System.Windows.Forms.TextBox tbLteStatus;
-      private System.Windows.Forms.Button btnUserRelease;
-      private System.Windows.Forms.Button btnUserServer_Read;
-      private System.Windows.Forms.Label label33;
-      private System.Windows.Forms.Label label31;
-      private System.Windows.Forms.CheckBox chkDRStatus;
-      private System.Windows.Forms.TextBox tbGpsModelName;
-      private System.Windows.Forms.Button btnREAD;
-      private System.Windows.Forms.TextBox tbTech;
-      private System.Windows.Forms.ComboBox cmbNTRIPServerIP;
-      private System.Windows.Forms.Button btnReload;
-      private System.Windows.Forms.Label label36;
-      private System.Windows.Forms.TabPage tabRaw;
-      private System.Windows.Forms.Label label14;
-      private System.Windows.Forms.Button btnNtripHangup;
-      private System.Windows.Forms.Button btnDeregDev;
-      private System.Windows.Forms.Button btnRegDev;
-      private System.Windows.Forms.TextBox tbBTPathNext;
-      private System.Windows.Forms.Button btnBTPathSW;
-      private System.Windows.Forms.TextBox tbBTPathCurr;
-      private System.Windows.Forms.Label label28;
-      private System.Windows.Forms.TextBox tbLteIMEI;
-      private System.Windows.Forms.Label label23;
-      private System.Windows.Forms.TextBox tbExtUsbPathNext;
-      private System.Windows.Forms.Button btnExtUsbPathSW;
-      private System.Windows.Forms.TextBox tbExtUsbPathCurr;
-      private System.Windows.Forms.Label label22;
-      private System.Windows.Forms.TextBox tbSysBuildDate;
-      private System.Windows.Forms.Label label19;
-      private System.Windows.Forms.TextBox tbLteFwVer;
-      private System.Windows.Forms.TextBox tbSysFwVer;
-      private System.Windows.Forms.Label label20;
-      private System.Windows.Forms.Label label21;
-      private System.Windows.Forms.TextBox tbUSIM;
-      private System.Windows.Forms.Label label18;
-      private System.Windows.Forms.TextBox tbMCU;
-      private System.Windows.Forms.Button btnRunApp;
-      private System.Windows.Forms.TabPage tabSites;
-      private System.Windows.Forms.RichTextBox rtbResult;
-      private System.Windows.Forms.Label lblSite3Count;
-      private System.Windows.Forms.Label lblSite2Count;
-      private System.Windows.Forms.Label lblSite1Count;
-      private System.Windows.Forms.Button btnDnsQueryClear;
-      private System.Windows.Forms.Button btnDnsQueryTest;
-      private System.Windows.Forms.TextBox tbSite3;
-      private System.Windows.Forms.Label lblSite3;
-      private System.Windows.Forms.TextBox tbSite2;
-      private System.Windows.Forms.Label lblSite2;
-      private System.Windows.Forms.TextBox tbSite1;
-      private System.Windows.Forms.Label lblSite1;
-      private System.Windows.Forms.Button btnSiteRead;
-      private System.Windows.Forms.Button btnSiteApply;
-      private System.Windows.Forms.TabPage tabMon;
-      private System.Windows.Forms.Button btnReportRequest;
-      private System.Windows.Forms.Label label55;
-      private System.Windows.Forms.Label label56;
-      private System.Windows.Forms.Label label57;
-      private System.Windows.Forms.TabPage tabUserServer;
-      private System.Windows.Forms.Label label62;
-      private System.Windows.Forms.ComboBox cbToPC;
-      private System.Windows.Forms.ComboBox cbToServer;
-      private System.Windows.Forms.Label lblPC;
-      private System.Windows.Forms.Label lblToServer;
-      private System.Windows.Forms.Label label32;
-      private System.Windows.Forms.TextBox tbCustomTxInterval;
-      private System.Windows.Forms.CheckBox chkTxInterval_SyncToGPS;
-      private System.Windows.Forms.Label label30;
-      private System.Windows.Forms.TextBox tbPreviousID;
-      private System.Windows.Forms.TextBox tbCustomID;
-      private System.Windows.Forms.Label label29;
-      private System.Windows.Forms.CheckBox chkLTESerialNumAsDeviceID;
-      private System.Windows.Forms.CheckBox chkPositionServer;
-      private System.Windows.Forms.CheckBox chkRealyServer;
-      private System.Windows.Forms.Button btnUserServerClear;
-      private System.Windows.Forms.Button btnUserServerSet;
-      private System.Windows.Forms.CheckBox chkNMEA_GGA;
-      private System.Windows.Forms.CheckBox chkNMEA_GSA;
-      private System.Windows.Forms.CheckBox chkNMEA_GSV;
-      private System.Windows.Forms.CheckBox chkNMEA_RMC;
-      private System.Windows.Forms.CheckBox chkNMEA_GNS;
-      private System.Windows.Forms.CheckBox chkNMEA_GLL;
-      private System.Windows.Forms.CheckBox chkNMEA_VTG;
-      private System.Windows.Forms.CheckBox chkNMEA_GST;
-      private System.Windows.Forms.GroupBox grpNMEA;
-      private System.Windows.Forms.TabPage tabGPS;
-      private System.Windows.Forms.Label lblOutMsg5;
-      private System.Windows.Forms.ComboBox cmbOutMsg5;
-      private System.Windows.Forms.Button btnOutMsgClear;
-      private System.Windows.Forms.Label lblOutMsg;
-      private System.Windows.Forms.Button btnOutMsgRead;
-      private System.Windows.Forms.Button btnOutMsgApply;
-      private System.Windows.Forms.Label label35;
-      private System.Windows.Forms.Label lblGpsCom;
-      private System.Windows.Forms.ComboBox cmbGpsCom;
-      private System.Windows.Forms.Label lblOutMsg8;
-      private System.Windows.Forms.Label lblOutMsg7;
-      private System.Windows.Forms.Label lblOutMsg6;
-      private System.Windows.Forms.ComboBox cmbOutMsg8;
-      private System.Windows.Forms.ComboBox cmbOutMsg7;
-      private System.Windows.Forms.ComboBox cmbOutMsg6;
-      private System.Windows.Forms.Label lblOutMsg4;
-      private System.Windows.Forms.Label lblOutMsg3;
-      private System.Windows.Forms.Label lblOutMsg2;
-      private System.Windows.Forms.Label lblOutMsg1;
-      private System.Windows.Forms.ComboBox cmbOutMsg4;
-      private System.Windows.Forms.ComboBox cmbOutMsg3;
-      private System.Windows.Forms.ComboBox cmbGpsFreq;
-      private System.Windows.Forms.ComboBox cmbOutMsg2;
-      private System.Windows.Forms.ComboBox cmbOutMsg1;
-      private System.Windows.Forms.TabPage tabMfg;
-      private System.Windows.Forms.TextBox tbMfgLteUSIM;
-      private System.Windows.Forms.TextBox tbMfgGPS;
-      private System.Windows.Forms.Label label60;
-      private System.Windows.Forms.TextBox tbMfgBT;
-      private System.Windows.Forms.Label label58;
-      private System.Windows.Forms.TextBox tbMfgLtePhoneNumber;
-      private System.Windows.Forms.Label label43;
-      private System.Windows.Forms.TextBox tbMfgLteIMEI;
-      private System.Windows.Forms.Label label45;
-      private System.Windows.Forms.Label label39;
-      private System.Windows.Forms.TextBox tbMfgLteFwVer;
-      private System.Windows.Forms.Label label42;
-      private System.Windows.Forms.TextBox tbMfgSysVer;
-      private System.Windows.Forms.TextBox tbMfgBattAdc;
-      private System.Windows.Forms.TextBox tbMfgLTE;
-      private System.Windows.Forms.Label label46;
-      private System.Windows.Forms.Label label64;
-      private System.Windows.Forms.Label label41;
-      private System.Windows.Forms.TextBox tbMfgBattVolt;
-      private System.Windows.Forms.Label label63;
-      private System.Windows.Forms.TextBox tbMfgLteNoti;
-      private System.Windows.Forms.Label label44;
-      private System.Windows.Forms.TextBox tbMfgLteService;
-      private System.Windows.Forms.Label label59;
-      private System.Windows.Forms.Label label40;
-      private System.Windows.Forms.Label label47;
-      private System.Windows.Forms.Label label61;
-      private System.Windows.Forms.Button tbMfgUpdate;
-      private System.Windows.Forms.Label ManuTech;
 
 
 
+#if MGTE
 		/// <summary>
 		/// Constructor
 		/// </summary>
@@ -1501,6 +1255,7 @@ namespace NM.CONFIG
 			System.Threading.Thread.Sleep(1000);
 
 		}
+#endif
 
 
       #region Windows Forms Designer generated code
@@ -1752,6 +1507,7 @@ namespace NM.CONFIG
          this.mainMenu = new System.Windows.Forms.MainMenu(this.components);
          this.menuItem1 = new System.Windows.Forms.MenuItem();
          this.menuItem_File_Exit = new System.Windows.Forms.MenuItem();
+         this.menuItemGPS_Settings = new System.Windows.Forms.MenuItem();
          this.dlgOpenFile = new System.Windows.Forms.OpenFileDialog();
          this.NMEAtabs.SuspendLayout();
          this.tabSTATUS.SuspendLayout();
@@ -4669,12 +4425,19 @@ namespace NM.CONFIG
          // 
          this.menuItem1.Index = 0;
          this.menuItem1.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+            this.menuItemGPS_Settings,
             this.menuItem_File_Exit});
          this.menuItem1.Text = "&File";
          // 
+         // menuItemGPS_Settings
+         // 
+         this.menuItemGPS_Settings.Index = 0;
+         this.menuItemGPS_Settings.Text = "&Settings";
+         this.menuItemGPS_Settings.Click += new System.EventHandler(this.menuItemGPS_Settings_Click);
+         // 
          // menuItem_File_Exit
          // 
-         this.menuItem_File_Exit.Index = 0;
+         this.menuItem_File_Exit.Index = 1;
          this.menuItem_File_Exit.Text = "E&xit";
          this.menuItem_File_Exit.Click += new System.EventHandler(this.menuItem_File_Exit_Click);
          // 

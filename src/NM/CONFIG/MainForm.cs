@@ -7,12 +7,8 @@ using System.Threading;
 using System.Threading.Tasks;
 using NM;
 using NM.SERIAL;
-using NM.DGPS;
 using NM.NTRIP;
 using NM.CONFIG;
-using NM.UTILS;
-using NM.CONTROL;
-using NM.TELIT;
 using OpenDNS;
 using NM.Server;
 using DFU_Example;
@@ -25,6 +21,11 @@ namespace NM.CONFIG
         public static FrmGpsSettings frmGpsSettings;
 
         private const int TIMER_1SEC = 1000;
+        /// <summary>
+        /// Module capability flag. -1 means the module name has not been read yet, so rate changes
+        /// are blocked. 0 means a standard module, which cannot use 20Hz or 30Hz. Any other value
+        /// allows every rate.
+        /// </summary>
         int enableHighFreq = -1;
 
         private const int WM_PAINT = 0x000F; 
@@ -244,6 +245,7 @@ namespace NM.CONFIG
         private System.Windows.Forms.MainMenu mainMenu;
         private System.Windows.Forms.MenuItem menuItem1;
         private System.Windows.Forms.MenuItem menuItem_File_Exit;
+        private System.Windows.Forms.MenuItem menuItemGPS_Settings;
         private System.Windows.Forms.Timer AutoSendTimer = new System.Windows.Forms.Timer();
 
         /// <summary>
@@ -252,6 +254,22 @@ namespace NM.CONFIG
         /// </summary>
         private System.Timers.Timer toOpen = new System.Timers.Timer();
         private bool runningASyncTask = false;
+        /// <summary>
+        /// True while the port is being connected or scanned for (the title indicator shows red).
+        /// </summary>
+        private bool scan_running = false;
+        /// <summary>
+        /// Set when closing waits for the port to close; CloseSerialOnExit then closes the form.
+        /// </summary>
+        private bool close_pending = false;
+        /// <summary>
+        /// Devices that arrived since the last scan: one opens the port after a delay.
+        /// </summary>
+        private int m_nDeviceAddCount = 0;
+        /// <summary>
+        /// The USB full-speed bulk packet size; send_packet pads its frames by this.
+        /// </summary>
+        private const int USB_CHUNK_SIZE = 64;
         private DFU_Example.IFirmwareUpdate firmwareUpdate = new FirmwareUpdate();
         #endregion
 
