@@ -1,24 +1,43 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
+using NM.SERIAL;
 using Xunit;
 
 namespace NM.CONFIG.Tests
 {
     /// <summary>
     /// One MainForm for the whole run, as the program starts it: on its own STA thread with a
-    /// message loop. It is never closed, since closing ends the process.
+    /// message loop, with the modem stand-in on /dev/ttyUSB0. The form is never closed, since
+    /// closing ends the process.
     /// </summary>
     public sealed class AppFixture : IDisposable
     {
+        public const string PORT = "/dev/ttyUSB0";
+        public static readonly string Root = FindRoot();
+        public static readonly string DfuDevices = Path.Combine(Path.GetTempPath(), "nm-config-tests-dfu");
+
         public MainForm Form;
+        public Process Modem;
+        /// <summary>What the modem stand-in printed: "modem: request CMD PAYLOAD-HEX" a request.</summary>
+        public readonly List<string> ModemLog = new List<string>();
+        /// <summary>The packets the form has been handed, in order.</summary>
+        public readonly List<SerialHandler.SerialEventArgs> Packets = new List<SerialHandler.SerialEventArgs>();
 
         public AppFixture()
         {
             Registry.CurrentUser.DeleteSubKeyTree(@"SOFTWARE\NtripModem", false);
+            if (Directory.Exists(DfuDevices)) Directory.Delete(DfuDevices, true);
+            Directory.CreateDirectory(DfuDevices);
+            Environment.SetEnvironmentVariable("DFU_DEVICES", DfuDevices);
+            StartModem();
+
             ManualResetEvent ready = new ManualResetEvent(false);
             Exception failure = null;
             Thread ui = new Thread(() =>
@@ -35,6 +54,7 @@ namespace NM.CONFIG.Tests
                     return;
                 }
                 Form.Shown += (s, e) => ready.Set();
+                MainForm.DEVICE.NewSerialPacket += (s, e) => { lock (Packets) Packets.Add(e); };
                 Application.Run(Form);
             });
             ui.SetApartmentState(ApartmentState.STA);
@@ -42,6 +62,51 @@ namespace NM.CONFIG.Tests
             ui.Start();
             Assert.True(ready.WaitOne(30000), "the window did not open");
             Assert.Null(failure);
+        }
+
+        private static string FindRoot()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "stubs", "modem.py"))) dir = Path.GetDirectoryName(dir);
+            return dir;
+        }
+
+        /// <summary>Starts the modem stand-in and waits for its link.</summary>
+        public void StartModem()
+        {
+            if (File.Exists(PORT)) File.Delete(PORT);
+            Modem = new Process { StartInfo = new ProcessStartInfo("python3", "\"" + Path.Combine(Root, "stubs", "modem.py") + "\" " + PORT) { UseShellExecute = false, RedirectStandardOutput = true } };
+            Modem.OutputDataReceived += (s, e) => { if (e.Data != null) lock (ModemLog) ModemLog.Add(e.Data); };
+            Modem.Start();
+            Modem.BeginOutputReadLine();
+            for (int i = 0; i < 50 && !File.Exists(PORT); i++) Thread.Sleep(100);
+            Assert.True(File.Exists(PORT), "the modem stand-in did not link " + PORT);
+        }
+
+        /// <summary>The packets of one type handed to the form since a point in Packets.</summary>
+        public SerialHandler.SerialEventArgs[] PacketsSince(int from, DeviceEventType type)
+        {
+            lock (Packets) return Packets.Skip(from).Where(p => p.TypeOfEvent == type).ToArray();
+        }
+
+        public int PacketCount { get { lock (Packets) return Packets.Count; } }
+
+        public string Text(string control) { return Ui(() => Get<Control>(control).Text); }
+
+        /// <summary>CONNECT, as a user would, until the modem has answered the beacon.</summary>
+        public void Connect()
+        {
+            if (Text("btnConnectDisconnect") == "DISCONNECT" && MainForm.DEVICE.IsPortOpen) return;
+            int from = PacketCount;
+            Click("tabSTATUS", "btnConnectDisconnect");
+            Assert.True(WaitFor(() => Get<Button>("btnConnectDisconnect").Text == "DISCONNECT"), "the port did not open");
+            Assert.True(WaitFor(() => PacketsSince(from, DeviceEventType.LOGIN_INFO).Length > 0), "the modem did not answer the beacon");
+        }
+
+        public void Disconnect()
+        {
+            if (MainForm.DEVICE.IsPortOpen) Click("tabSTATUS", "btnConnectDisconnect");
+            Assert.True(WaitFor(() => !MainForm.DEVICE.IsPortOpen && Get<Button>("btnConnectDisconnect").Text == "CONNECT"), "the port did not close");
         }
 
         public T Ui<T>(Func<T> f) { return (T)Form.Invoke(f); }
@@ -106,6 +171,7 @@ namespace NM.CONFIG.Tests
 
         public void Dispose()
         {
+            if (!Modem.HasExited) Modem.Kill();
         }
     }
 

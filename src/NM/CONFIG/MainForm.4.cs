@@ -316,6 +316,7 @@ namespace NM.CONFIG
                 buf[i++] = ',';
 
             //7. Proxy Server
+            buf[i++] = ',';
             byte[] hex = new byte[1];
             // Proxy byte: bit 0 marks server forwarding, with index-1 shifted into bits 4 and up;
             // bit 1 marks PC forwarding, with index-1 in bits 6 and up. For example, server index

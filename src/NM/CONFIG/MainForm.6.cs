@@ -4319,6 +4319,8 @@ namespace NM.CONFIG
          this.tbBinaryRequest.Name = "tbBinaryRequest";
          this.tbBinaryRequest.Size = new System.Drawing.Size(532, 21);
          this.tbBinaryRequest.TabIndex = 14;
+         this.tbBinaryRequest.TextChanged += new System.EventHandler(this.TbBinaryRequest_TextChanged);
+         this.tbBinaryRequest.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TbBinaryRequest_KeyPress);
          // 
          // tbBinaryResponse
          // 

@@ -57,7 +57,6 @@ namespace NM.SERIAL
                 // zero times and true is returned.
                 if ((data[0] == '$') && (buffer == null))
                 {
-                    max--;
                     offset = 0;
                     length = 0;
                     bNmea = true;
@@ -121,7 +120,8 @@ namespace NM.SERIAL
                                 length = 0;
                                 buffer = null;
                                 // The failing byte is not consumed. It is examined again at offset
-                                // 0 as a possible STX.
+                                // 0 as a possible STX, so it is counted again.
+                                max++;
                                 continue;
                             }
                         }
