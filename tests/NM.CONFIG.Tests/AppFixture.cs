@@ -23,6 +23,11 @@ namespace NM.CONFIG.Tests
         public static readonly string Root = FindRoot();
         public static readonly string DfuDevices = Path.Combine(Path.GetTempPath(), "nm-config-tests-dfu");
 
+        /// <summary>A device in DFU mode when the program starts.</summary>
+        public const string StartDevice = "stm32-dfu";
+        /// <summary>The tab the window opened on.</summary>
+        public string StartTab;
+
         public MainForm Form;
         public Process Modem;
         /// <summary>What the modem stand-in printed: "modem: request CMD PAYLOAD-HEX" a request.</summary>
@@ -35,6 +40,7 @@ namespace NM.CONFIG.Tests
             Registry.CurrentUser.DeleteSubKeyTree(@"SOFTWARE\NtripModem", false);
             if (Directory.Exists(DfuDevices)) Directory.Delete(DfuDevices, true);
             Directory.CreateDirectory(DfuDevices);
+            File.WriteAllBytes(Path.Combine(DfuDevices, StartDevice), new byte[0]);
             Environment.SetEnvironmentVariable("DFU_DEVICES", DfuDevices);
             StartModem();
 
@@ -53,7 +59,7 @@ namespace NM.CONFIG.Tests
                     ready.Set();
                     return;
                 }
-                Form.Shown += (s, e) => ready.Set();
+                Form.Shown += (s, e) => { StartTab = Get<TabControl>("NMEAtabs").SelectedTab.Name; ready.Set(); };
                 MainForm.DEVICE.NewSerialPacket += (s, e) => { lock (Packets) Packets.Add(e); };
                 Application.Run(Form);
             });
@@ -109,6 +115,21 @@ namespace NM.CONFIG.Tests
             Assert.True(WaitFor(() => !MainForm.DEVICE.IsPortOpen && Get<Button>("btnConnectDisconnect").Text == "CONNECT"), "the port did not close");
         }
 
+        /// <summary>
+        /// Clicks a read button until its reply comes: after StandAlone the program itself closes
+        /// and reopens the port for a while, so a request can fall into a gap.
+        /// </summary>
+        public void RequestUntil(string tab, string button, Func<bool> answered)
+        {
+            for (int i = 0; i < 10; i++)
+            {
+                Connect();
+                Click(tab, button);
+                if (WaitFor(answered, 2000)) return;
+            }
+            Assert.Fail(button + " was not answered");
+        }
+
         public T Ui<T>(Func<T> f) { return (T)Form.Invoke(f); }
 
         public void Ui(Action a) { Form.Invoke(a); }
@@ -130,24 +151,22 @@ namespace NM.CONFIG.Tests
         }
 
         /// <summary>
-        /// Runs action on the UI thread and answers the message box it shows; returns the box's
-        /// text, or null when none came.
+        /// Runs action on the UI thread and, when a dialog of the given type shows, hands it to
+        /// respond; returns what respond gave, or null when no dialog came.
         /// </summary>
-        public string Answer(DialogResult answer, Action action)
+        public string WithDialog(string type, Func<Form, string> respond, Action action)
         {
-            string text = null;
+            string result = null;
             bool done = false;
             Thread watcher = new Thread(() =>
             {
-                for (int i = 0; i < 100 && !done && text == null; i++)
+                for (int i = 0; i < 100 && !done && result == null; i++)
                 {
                     Thread.Sleep(100);
                     Form.BeginInvoke(new Action(() =>
                     {
-                        Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
-                        if (box == null || text != null) return;
-                        text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-                        box.DialogResult = answer;
+                        Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == type && f.Visible);
+                        if (dialog != null && result == null) result = respond(dialog);
                     }));
                 }
             });
@@ -155,7 +174,33 @@ namespace NM.CONFIG.Tests
             Ui(action);
             done = true;
             watcher.Join();
-            return text;
+            return result;
+        }
+
+        /// <summary>Answers the message box that action shows; returns its text.</summary>
+        public string Answer(DialogResult answer, Action action)
+        {
+            return WithDialog("MessageBoxForm", box =>
+            {
+                string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                box.DialogResult = answer;
+                return text;
+            }, action);
+        }
+
+        /// <summary>Picks path in the file dialog that action opens, as a user would.</summary>
+        public void OpenFile(string path, Action action)
+        {
+            Assert.NotNull(WithDialog("DialogForm", dialog =>
+            {
+                List<Control> controls = new List<Control>();
+                Action<Control> walk = null;
+                walk = c => { controls.Add(c); foreach (Control child in c.Controls) walk(child); };
+                walk(dialog);
+                controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && !c.Items.Contains("DFU files")).Text = path;
+                controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                return path;
+            }, action));
         }
 
         /// <summary>Polls cond on the UI thread until it holds or the time is up.</summary>

@@ -43,6 +43,7 @@ namespace NM.CONFIG.Tests
             string home = Path.Combine(Path.GetTempPath(), "nm-config-exit-home");
             ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "NM.CONFIG.exe") + "\"") { UseShellExecute = false };
             start.EnvironmentVariables["HOME"] = home;
+            start.EnvironmentVariables.Remove("DFU_DEVICES");
             Process program = Process.Start(start);
             try
             {

@@ -22,6 +22,8 @@ namespace NM.CONFIG.Tests
         {
             this.app = app;
             app.Disconnect();
+            // Its finalizer would report the running form's port closed.
+            System.GC.SuppressFinalize(port);
             port.NewPacket += (s, e) => frames.Add(new KeyValuePair<DeviceEventType, byte[]>(e.TypeOfEvent, e.packet));
             QuanoriaProtocol.Parse(port, new byte[] { 0xAA, 0x00, 0x00, 0x00, 0x55 }, 800);
             frames.Clear();
@@ -101,6 +103,8 @@ namespace NM.CONFIG.Tests
             {
                 MainForm.DEVICE = saved;
                 capture.DevicePort.Stop();
+                System.GC.SuppressFinalize(capture);
+                System.GC.SuppressFinalize(capture.DevicePort);
             }
             byte[] written = File.ReadAllBytes(file);
             File.Delete(file);

@@ -179,21 +179,6 @@ namespace NM.CONFIG.Tests
             app.Ui(() => settings.Close());
         }
 
-        /// <summary>
-        /// Clicks a read button until its reply comes: after StandAlone the program itself closes
-        /// and reopens the port for a while, so a request can fall into a gap.
-        /// </summary>
-        private void ReadUntil(string tab, string button, Func<bool> answered)
-        {
-            for (int i = 0; i < 10; i++)
-            {
-                app.Connect();
-                app.Click(tab, button);
-                if (app.WaitFor(answered, 2000)) return;
-            }
-            Assert.Fail(button + " was not answered");
-        }
-
         [Fact]
         public void ModeStandAloneWritesTheNtripAccountReadsItBackAndToSlaveClearsIt()
         {
@@ -212,14 +197,14 @@ namespace NM.CONFIG.Tests
             Assert.True(Status(APPLIED, Color.Green), "StandAlone was not acknowledged");
 
             app.Ui(() => { app.Get<TextBox>("tbNTRIPPort").Text = ""; app.Get<TextBox>("tbUserID").Text = ""; app.Get<TextBox>("tbMountPoint").Text = ""; });
-            ReadUntil("tabNTRIP", "btnReadNtripAccount", () => app.Get<TextBox>("tbMountPoint").Text == "MNT1");
+            app.RequestUntil("tabNTRIP", "btnReadNtripAccount", () => app.Get<TextBox>("tbMountPoint").Text == "MNT1");
             Assert.Equal("caster.example", app.Text("cmbNTRIPServerIP"));
             Assert.Equal("2102", app.Text("tbNTRIPPort"));
             Assert.Equal("rover", app.Text("tbUserID"));
 
             Assert.NotNull(app.Answer(DialogResult.Yes, () => app.Click("tabNTRIP", "btnRelease")));
             Assert.True(Status(APPLIED, Color.Green), "To Slave was not acknowledged");
-            ReadUntil("tabNTRIP", "btnReadNtripAccount", () => app.Get<TextBox>("tbMountPoint").Text == "");
+            app.RequestUntil("tabNTRIP", "btnReadNtripAccount", () => app.Get<TextBox>("tbMountPoint").Text == "");
             Assert.Equal(0, app.Ui(() => app.Get<ComboBox>("cmbNTRIPServerIP").SelectedIndex));
         }
 
