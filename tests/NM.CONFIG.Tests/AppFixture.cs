@@ -35,8 +35,12 @@ namespace NM.CONFIG.Tests
         /// <summary>The packets the form has been handed, in order.</summary>
         public readonly List<SerialHandler.SerialEventArgs> Packets = new List<SerialHandler.SerialEventArgs>();
 
+        /// <summary>What the program printed, for a failure's message.</summary>
+        public readonly StringWriter Console = new StringWriter();
+
         public AppFixture()
         {
+            System.Console.SetOut(TextWriter.Synchronized(Console));
             Registry.CurrentUser.DeleteSubKeyTree(@"SOFTWARE\NtripModem", false);
             if (Directory.Exists(DfuDevices)) Directory.Delete(DfuDevices, true);
             Directory.CreateDirectory(DfuDevices);
@@ -99,33 +103,73 @@ namespace NM.CONFIG.Tests
 
         public string Text(string control) { return Ui(() => Get<Control>(control).Text); }
 
+        /// <summary>
+        /// StandAlone and FW Update start the program's reconnect countdown, which closes and
+        /// reopens the port each second until a request ends it: this waits for it to end and for
+        /// what it posted to the window.
+        /// </summary>
+        private void Settle()
+        {
+            Thread countdown = Get<Thread>("cntdn_thread");
+            Assert.True(countdown == null || countdown.Join(25000), "the reconnect countdown did not end");
+            Ui(() => { });
+        }
+
         /// <summary>CONNECT, as a user would, until the modem has answered the beacon.</summary>
         public void Connect()
         {
-            if (Text("btnConnectDisconnect") == "DISCONNECT" && MainForm.DEVICE.IsPortOpen) return;
+            Settle();
+            if (MainForm.DEVICE.IsPortOpen && WaitFor(() => Get<Button>("btnConnectDisconnect").Text == "DISCONNECT", 2000)) return;
+            SerialThreadCatchUp();
             int from = PacketCount;
             Click("tabSTATUS", "btnConnectDisconnect");
-            Assert.True(WaitFor(() => Get<Button>("btnConnectDisconnect").Text == "DISCONNECT"), "the port did not open");
-            Assert.True(WaitFor(() => PacketsSince(from, DeviceEventType.LOGIN_INFO).Length > 0), "the modem did not answer the beacon");
+            Assert.True(WaitFor(() => Get<Button>("btnConnectDisconnect").Text == "DISCONNECT"), "the port did not open" + PortState());
+            Assert.True(WaitFor(() => PacketsSince(from, DeviceEventType.LOGIN_INFO).Length > 0), "the modem did not answer the beacon" + PortState());
+        }
+
+        /// <summary>What the port looks like, for a failure's message.</summary>
+        public string PortState()
+        {
+            return Ui(() => " (button " + Get<Button>("btnConnectDisconnect").Text + ", open " + MainForm.DEVICE.IsPortOpen
+                + ", port " + MainForm.DEVICE.DevicePort.Port + " at " + MainForm.DEVICE.DevicePort.BaudRate
+                + ", selected " + Get<ComboBox>("cmbPorts").SelectedValue + "; modem: " + string.Join(" | ", ModemLog.Skip(ModemLog.Count - 5)) + "; program: " + Tail(Console.ToString()) + ")");
+        }
+
+        private static string Tail(string text)
+        {
+            return text.Substring(Math.Max(0, text.Length - 600)).Replace("\n", " | ");
         }
 
         public void Disconnect()
         {
+            Settle();
             if (MainForm.DEVICE.IsPortOpen) Click("tabSTATUS", "btnConnectDisconnect");
-            Assert.True(WaitFor(() => !MainForm.DEVICE.IsPortOpen && Get<Button>("btnConnectDisconnect").Text == "CONNECT"), "the port did not close");
+            Assert.True(WaitFor(() => !MainForm.DEVICE.IsPortOpen && Get<Button>("btnConnectDisconnect").Text == "CONNECT"), "the port did not close" + PortState());
+            SerialThreadCatchUp();
         }
 
         /// <summary>
-        /// Clicks a read button until its reply comes: after StandAlone the program itself closes
-        /// and reopens the port for a while, so a request can fall into a gap.
+        /// The serial thread notices a close within a second and then reports it once more; the
+        /// program posts each report on a task of its own, so a report still under way could land
+        /// after the next port's and leave the button wrong. This gives it that second.
+        /// </summary>
+        private static void SerialThreadCatchUp()
+        {
+            Thread.Sleep(1200);
+        }
+
+        /// <summary>
+        /// Clicks a read button until its reply comes, connecting between tries: after StandAlone
+        /// the program itself closes and reopens the port for a while, so a request can fall into
+        /// a gap; the request also ends that countdown.
         /// </summary>
         public void RequestUntil(string tab, string button, Func<bool> answered)
         {
             for (int i = 0; i < 10; i++)
             {
-                Connect();
                 Click(tab, button);
                 if (WaitFor(answered, 2000)) return;
+                Connect();
             }
             Assert.Fail(button + " was not answered");
         }
@@ -160,7 +204,7 @@ namespace NM.CONFIG.Tests
             bool done = false;
             Thread watcher = new Thread(() =>
             {
-                for (int i = 0; i < 100 && !done && result == null; i++)
+                while (!done && result == null)
                 {
                     Thread.Sleep(100);
                     Form.BeginInvoke(new Action(() =>

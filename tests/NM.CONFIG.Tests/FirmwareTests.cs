@@ -49,6 +49,7 @@ namespace NM.CONFIG.Tests
         private void Load(string file)
         {
             app.OpenFile(file, () => app.Click("tabFwUpdate", "btnLoadDFU"));
+            if (!file.Contains("spoiled") && !file.EndsWith(".bin")) Assert.Equal(file, app.Text("lbFilePath"));
         }
 
         private IFirmwareUpdate Updater { get { return app.Get<IFirmwareUpdate>("firmwareUpdate"); } }
@@ -77,7 +78,7 @@ namespace NM.CONFIG.Tests
             string device = Path.Combine(AppFixture.DfuDevices, Updater.FindDFU()[0]);
             app.Ui(() => { app.Get<Label>("lblMessage").Text = ""; app.Get<ProgressBar>("Progress").Value = 0; });
             app.Click("tabFwUpdate", "btnProgram");
-            Assert.True(app.WaitFor(() => app.Get<ProgressBar>("Progress").Value == 100 && app.Get<Label>("lblMessage").Text == "Firmware update is done."), "the update did not finish");
+            Assert.True(app.WaitFor(() => app.Get<ProgressBar>("Progress").Value == 100 && app.Get<Label>("lblMessage").Text == "Firmware update is done."), "the update did not finish: " + app.Text("lblMessage") + app.PortState());
             Assert.Equal(image, File.ReadAllBytes(device));
         }
 
@@ -88,7 +89,7 @@ namespace NM.CONFIG.Tests
             app.Connect();
             int from = app.ModemLog.Count;
             app.Click("tabFwUpdate", "btnProgram");
-            Assert.True(app.WaitFor(() => app.ModemLog.Skip(from).Any(l => l.StartsWith("modem: request 31"))), "FW_UPDATE was not sent");
+            Assert.True(app.WaitFor(() => app.ModemLog.Skip(from).Any(l => l.StartsWith("modem: request 31"))), "FW_UPDATE was not sent" + app.PortState());
             Assert.True(app.WaitFor(() => File.Exists(Path.Combine(AppFixture.DfuDevices, "modem-dfu"))), "the modem did not enter DFU mode");
             Assert.True(Updater.IsPending());
 

@@ -39,7 +39,7 @@ namespace NM.CONFIG.Tests
         {
             app.Ui(() => app.Get<TextBox>("tbTech").Text = "");
             app.Click("tabSTATUS", "btnREAD");
-            Assert.True(app.WaitFor(() => app.Get<TextBox>("tbTech").Text == "LTE"), "READ was not answered");
+            Assert.True(app.WaitFor(() => app.Get<TextBox>("tbTech").Text == "LTE"), "READ was not answered" + app.PortState());
         }
 
         [Fact]
@@ -61,11 +61,17 @@ namespace NM.CONFIG.Tests
             Assert.Equal(AppFixture.PORT, app.Ui(() => (string)app.Get<ComboBox>("cmbPorts").SelectedValue));
 
             // Port SCAN opens the port at once and is saved for the next start.
-            app.Ui(() => app.Get<CheckBox>("chkSCAN").Checked = true);
-            Assert.True(app.WaitFor(() => app.Get<Button>("btnConnectDisconnect").Text == "DISCONNECT"));
-            Assert.False(app.Ui(() => app.Get<Button>("btnRefresh").Enabled));
-            Assert.True(app.Ui(() => new FrmGpsSettings().SCAN));
-            app.Ui(() => app.Get<CheckBox>("chkSCAN").Checked = false);
+            try
+            {
+                app.Ui(() => app.Get<CheckBox>("chkSCAN").Checked = true);
+                Assert.True(app.WaitFor(() => app.Get<Button>("btnConnectDisconnect").Text == "DISCONNECT"), "SCAN did not open the port" + app.PortState());
+                Assert.False(app.Ui(() => app.Get<Button>("btnRefresh").Enabled));
+                Assert.True(app.Ui(() => new FrmGpsSettings().SCAN));
+            }
+            finally
+            {
+                app.Ui(() => app.Get<CheckBox>("chkSCAN").Checked = false);
+            }
             Assert.False(app.Ui(() => new FrmGpsSettings().SCAN));
             app.Disconnect();
         }
@@ -233,14 +239,14 @@ namespace NM.CONFIG.Tests
         {
             app.Ui(fields);
             Assert.NotNull(app.Answer(DialogResult.Yes, () => app.Click("tabUserServer", "btnUserServerSet")));
-            Assert.True(Status(APPLIED, Color.Green), "StandAlone was not acknowledged");
+            Assert.True(Status(APPLIED, Color.Green), "StandAlone was not acknowledged" + app.PortState());
         }
 
         private void ReadUserServer()
         {
             int from = app.PacketCount;
             app.Click("tabUserServer", "btnUserServer_Read");
-            Assert.True(app.WaitFor(() => app.PacketsSince(from, DeviceEventType.SERVER_INFO).Length > 0), "Read was not answered" + string.Join("\n", app.ModemLog));
+            Assert.True(app.WaitFor(() => app.PacketsSince(from, DeviceEventType.SERVER_INFO).Length > 0), "Read was not answered" + app.PortState());
         }
 
         [Fact]

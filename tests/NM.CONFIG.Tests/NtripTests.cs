@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -14,7 +15,8 @@ namespace NM.CONFIG.Tests
 {
     /// <summary>
     /// Two casters of Debian's rtklib on 127.0.0.1: the presets' port 2101 (password "ngii"), and
-    /// 2102, whose corrections the tests feed through 2103.
+    /// 2102, whose corrections the tests feed through 2103. RTS1/RTS2.ngii.go.kr are pointed at
+    /// 127.0.0.1 by an /etc/hosts line.
     /// </summary>
     public sealed class CasterFixture : IDisposable
     {
@@ -23,6 +25,9 @@ namespace NM.CONFIG.Tests
 
         public CasterFixture()
         {
+            // The presets' host names point at this machine; no test reaches the real hosts.
+            if (!File.ReadAllText("/etc/hosts").Contains("RTS1.ngii.go.kr"))
+                File.AppendAllText("/etc/hosts", "127.0.0.1 RTS1.ngii.go.kr RTS2.ngii.go.kr\n");
             casters = new[]
             {
                 Caster("-in tcpsvr://:2104 -out \"ntripc://rover:ngii@:2101/RTS-MNT:" + STR + "\""),

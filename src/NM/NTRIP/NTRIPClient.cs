@@ -88,7 +88,7 @@ namespace NM.NTRIP
                 client = Connect();
                 NetworkStream stream = client.GetStream();
                 string auth = Convert.ToBase64String(Encoding.ASCII.GetBytes(user + ":" + password));
-                Send(stream, Request("/" + mount, false).Replace("\r\n\r\n", "\r\nAuthorization: Basic " + auth + "\r\n\r\n"));
+                Send(stream, Request("/" + mount, false, "Authorization: Basic " + auth + "\r\n"));
 
                 string status = ReadLine(stream);
                 bool ok = IsLoginAccepted(status);
@@ -143,12 +143,12 @@ namespace NM.NTRIP
             return tcp;
         }
 
-        private string Request(string path, bool ntrip2)
+        private string Request(string path, bool ntrip2, string headers = "")
         {
             if (ntrip2)
                 return "GET " + path + " HTTP/1.1\r\nHost: " + caster + "\r\nNtrip-Version: Ntrip/2.0\r\n"
-                    + "User-Agent: " + USER_AGENT + "\r\nConnection: close\r\n\r\n";
-            return "GET " + path + " HTTP/1.0\r\nUser-Agent: " + USER_AGENT + "\r\n\r\n";
+                    + "User-Agent: " + USER_AGENT + "\r\n" + headers + "Connection: close\r\n\r\n";
+            return "GET " + path + " HTTP/1.0\r\nUser-Agent: " + USER_AGENT + "\r\n" + headers + "\r\n";
         }
 
         private static void Send(Stream stream, string request)
