@@ -93,6 +93,22 @@ namespace NM.CONFIG.Tests
             Assert.True(File.Exists(PORT), "the modem stand-in did not link " + PORT);
         }
 
+        public int ModemLogCount { get { lock (ModemLog) return ModemLog.Count; } }
+
+        /// <summary>Whether the modem stand-in got a request starting so since a point in ModemLog.</summary>
+        public bool ModemGot(int from, string request)
+        {
+            lock (ModemLog) return ModemLog.Skip(from).Any(l => l.StartsWith(request));
+        }
+
+        /// <summary>Waits up to 10 s for such a request.</summary>
+        public bool WaitForModem(int from, string request)
+        {
+            for (int i = 0; i < 100; i++, Thread.Sleep(100))
+                if (ModemGot(from, request)) return true;
+            return false;
+        }
+
         /// <summary>The packets of one type handed to the form since a point in Packets.</summary>
         public SerialHandler.SerialEventArgs[] PacketsSince(int from, DeviceEventType type)
         {
@@ -132,7 +148,12 @@ namespace NM.CONFIG.Tests
         {
             return Ui(() => " (button " + Get<Button>("btnConnectDisconnect").Text + ", open " + MainForm.DEVICE.IsPortOpen
                 + ", port " + MainForm.DEVICE.DevicePort.Port + " at " + MainForm.DEVICE.DevicePort.BaudRate
-                + ", selected " + Get<ComboBox>("cmbPorts").SelectedValue + "; modem: " + string.Join(" | ", ModemLog.Skip(ModemLog.Count - 5)) + "; program: " + Tail(Console.ToString()) + ")");
+                + ", selected " + Get<ComboBox>("cmbPorts").SelectedValue + "; modem: " + ModemTail() + "; program: " + Tail(Console.ToString()) + ")");
+        }
+
+        private string ModemTail()
+        {
+            lock (ModemLog) return string.Join(" | ", ModemLog.Skip(ModemLog.Count - 5));
         }
 
         private static string Tail(string text)

@@ -28,13 +28,6 @@ namespace NM.CONFIG.Tests
 
         private static string[] Windows() { return XdoTool("search --name GENERAL$").Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries); }
 
-        private bool ModemGot(int from, string request)
-        {
-            for (int i = 0; i < 100; i++, Thread.Sleep(100))
-                lock (app.ModemLog) if (app.ModemLog.Skip(from).Any(l => l.StartsWith(request))) return true;
-            return false;
-        }
-
         [Fact]
         public void FileExitWithThePortOpenSendsTheGnssStartFrameAndClosesThePort()
         {
@@ -53,15 +46,15 @@ namespace NM.CONFIG.Tests
                 Assert.NotNull(window);
                 Thread.Sleep(1000);
 
-                int from = app.ModemLog.Count;
+                int from = app.ModemLogCount;
                 XdoTool("mousemove --window " + window + " 350 64 click 1");   // CONNECT
-                Assert.True(ModemGot(from, "modem: request 0 "), "the program did not connect");
+                Assert.True(app.WaitForModem(from, "modem: request 0 "), "the program did not connect");
 
-                from = app.ModemLog.Count;
+                from = app.ModemLogCount;
                 XdoTool("mousemove --window " + window + " 14 9 click 1");     // File
                 Thread.Sleep(500);
                 XdoTool("mousemove --window " + window + " 28 49 click 1");    // Exit
-                Assert.True(ModemGot(from, "modem: request 32 30b562"), "the GNSS start frame did not go out");
+                Assert.True(app.WaitForModem(from, "modem: request 32 30b562"), "the GNSS start frame did not go out");
                 Assert.True(program.WaitForExit(15000), "the program did not close");
                 Assert.Equal(0, program.ExitCode);
             }

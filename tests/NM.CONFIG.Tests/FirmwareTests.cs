@@ -87,9 +87,9 @@ namespace NM.CONFIG.Tests
         {
             Load(Dfu("modem.dfu"));
             app.Connect();
-            int from = app.ModemLog.Count;
+            int from = app.ModemLogCount;
             app.Click("tabFwUpdate", "btnProgram");
-            Assert.True(app.WaitFor(() => app.ModemLog.Skip(from).Any(l => l.StartsWith("modem: request 31"))), "FW_UPDATE was not sent" + app.PortState());
+            Assert.True(app.WaitForModem(from, "modem: request 31"), "FW_UPDATE was not sent" + app.PortState());
             Assert.True(app.WaitFor(() => File.Exists(Path.Combine(AppFixture.DfuDevices, "modem-dfu"))), "the modem did not enter DFU mode");
             Assert.True(Updater.IsPending());
 

@@ -123,17 +123,17 @@ namespace NM.CONFIG.Tests
             Assert.Equal(Color.Green, Login());
 
             // The caster's data goes to the device as it is; a modem request frame shows it arrived.
-            int from = app.ModemLog.Count;
+            int from = app.ModemLogCount;
             using (TcpClient source = new TcpClient("127.0.0.1", 2103))
             {
                 byte[] devicesLoad = { 0xAA, 0x01, 0x00, 21, 21, 0x55 };
-                for (int i = 0; i < 20 && !app.ModemLog.Skip(from).Any(l => l.StartsWith("modem: request 21")); i++)
+                for (int i = 0; i < 20 && !app.ModemGot(from, "modem: request 21"); i++)
                 {
                     source.GetStream().Write(devicesLoad, 0, devicesLoad.Length);
                     Thread.Sleep(500);
                 }
             }
-            Assert.Contains(app.ModemLog.Skip(from), l => l.StartsWith("modem: request 21"));
+            Assert.True(app.ModemGot(from, "modem: request 21"), "the corrections did not reach the modem");
 
             app.Disconnect();
             TcpClient connection = (TcpClient)typeof(NTRIPClient).GetField("client", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(MainForm.gNTRIP);
