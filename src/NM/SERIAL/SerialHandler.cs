@@ -86,6 +86,7 @@ namespace NM.SERIAL
             DevicePort.BaudRate = BaudRate;
             _clThreadStart = new ThreadStart(DevicePort.Run);
             _clThread = new Thread(_clThreadStart);
+            _clThread.IsBackground = true;
 
             try
             {
