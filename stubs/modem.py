@@ -29,12 +29,16 @@ state = {
 }
 
 
-def frame(cmd, payload=b""):
-    body = bytes([cmd]) + payload
+def xor_of(body):
     xor = 0
     for b in body:
         xor ^= b
-    return bytes([0xAA, len(body) & 0xFF, len(body) >> 8]) + body + bytes([xor, 0x55])
+    return xor
+
+
+def frame(cmd, payload=b""):
+    body = bytes([cmd]) + payload
+    return bytes([0xAA, len(body) & 0xFF, len(body) >> 8]) + body + bytes([xor_of(body), 0x55])
 
 
 def ack(cmd, ok=True):
@@ -144,26 +148,14 @@ def requests(buf):
         if length > MAX_FRAME:
             del buf[:1]
             continue
-        if length == 0:
-            if len(buf) < 5:
-                return
-            if buf[3] == 0 and buf[4] == 0x55:
-                del buf[:5]
-                yield 0, b""
-            else:
-                del buf[:1]
-            continue
         if len(buf) < length + 5:
             return
         body = bytes(buf[3:3 + length])
-        xor = 0
-        for b in body:
-            xor ^= b
-        if buf[3 + length] != xor or buf[4 + length] != 0x55:
+        if buf[3 + length] != xor_of(body) or buf[4 + length] != 0x55:
             del buf[:1]
             continue
         del buf[:length + 5]
-        yield body[0], body[1:]
+        yield (body[0] if body else 0), body[1:]  # the beacon is an empty frame
 
 
 def link_pty(link):

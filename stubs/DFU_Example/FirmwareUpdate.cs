@@ -90,8 +90,7 @@ namespace DFU_Example
         public void UpdateFirmware(string file, bool verify)
         {
             ushort length, crcValue, crc16;
-            ParseDFU_File(file, out length, out crcValue, out crc16);
-            byte[] data = File.ReadAllBytes(file);
+            byte[] data = ReadDFU_File(file, out length, out crcValue, out crc16);
             byte[] image = new byte[data.Length - SUFFIX_LENGTH];
             Array.Copy(data, image, image.Length);
 
@@ -150,6 +149,14 @@ namespace DFU_Example
         /// </summary>
         public void ParseDFU_File(string file, out ushort firmwareLength, out ushort crcValue, out ushort crc16)
         {
+            ReadDFU_File(file, out firmwareLength, out crcValue, out crc16);
+        }
+
+        /// <summary>
+        /// ParseDFU_File's check, returning the file's bytes.
+        /// </summary>
+        private static byte[] ReadDFU_File(string file, out ushort firmwareLength, out ushort crcValue, out ushort crc16)
+        {
             byte[] data = File.ReadAllBytes(file);
             int s = data.Length - SUFFIX_LENGTH;
             if (s < 0 || data[s + 8] != 'U' || data[s + 9] != 'F' || data[s + 10] != 'D' || data[s + 11] != SUFFIX_LENGTH)
@@ -162,6 +169,7 @@ namespace DFU_Example
             crc16 = (ushort)computed;
             if (stored != computed)
                 throw new InvalidDataException(string.Format("CRC of {0} is 0x{1:X8}, not 0x{2:X8}.", file, computed, stored));
+            return data;
         }
 
         /// <summary>
