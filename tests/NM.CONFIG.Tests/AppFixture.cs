@@ -205,6 +205,21 @@ namespace NM.CONFIG.Tests
             return (T)typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).GetValue(Form);
         }
 
+        /// <summary>Types a caster of the user's own (the host list's fourth entry) into the Mode tab.</summary>
+        public void Caster(string host, string port, string user, string password, string mount)
+        {
+            Ui(() =>
+            {
+                ComboBox hosts = Get<ComboBox>("cmbNTRIPServerIP");
+                hosts.SelectedIndex = 3;
+                hosts.Text = host;
+                Get<TextBox>("tbNTRIPPort").Text = port;
+                Get<TextBox>("tbUserID").Text = user;
+                Get<TextBox>("tbPassword").Text = password;
+                Get<TextBox>("tbMountPoint").Text = mount;
+            });
+        }
+
         /// <summary>Shows the tab that holds the button and clicks it, as a user would.</summary>
         public void Click(string tab, string button)
         {

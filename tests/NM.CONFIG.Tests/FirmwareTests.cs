@@ -46,10 +46,11 @@ namespace NM.CONFIG.Tests
             return file;
         }
 
-        private void Load(string file)
+        /// <summary>Loads file through the dialog; a refused file leaves the path empty.</summary>
+        private void Load(string file, bool accepted = true)
         {
             app.OpenFile(file, () => app.Click("tabFwUpdate", "btnLoadDFU"));
-            if (!file.Contains("spoiled") && !file.EndsWith(".bin")) Assert.Equal(file, app.Text("lbFilePath"));
+            Assert.Equal(accepted ? file : "", app.Text("lbFilePath"));
         }
 
         private IFirmwareUpdate Updater { get { return app.Get<IFirmwareUpdate>("firmwareUpdate"); } }
@@ -58,13 +59,9 @@ namespace NM.CONFIG.Tests
         public void LoadDfuFileAcceptsASuffixedFileAndRefusesOthers()
         {
             app.Ui(() => app.Get<Label>("lbFilePath").Text = "");
-            Load(Dfu("plain.bin", suffix: false));
-            Assert.Equal("", app.Text("lbFilePath"));
-            Load(Dfu("spoiled.dfu", spoiled: true));
-            Assert.Equal("", app.Text("lbFilePath"));
-            string good = Dfu("good.dfu");
-            Load(good);
-            Assert.Equal(good, app.Text("lbFilePath"));
+            Load(Dfu("plain.bin", suffix: false), accepted: false);
+            Load(Dfu("spoiled.dfu", spoiled: true), accepted: false);
+            Load(Dfu("good.dfu"));
         }
 
         [Fact]

@@ -189,16 +189,7 @@ namespace NM.CONFIG.Tests
         public void ModeStandAloneWritesTheNtripAccountReadsItBackAndToSlaveClearsIt()
         {
             app.Connect();
-            app.Ui(() =>
-            {
-                ComboBox host = app.Get<ComboBox>("cmbNTRIPServerIP");
-                host.SelectedIndex = 3;
-                host.Text = "caster.example";
-                app.Get<TextBox>("tbNTRIPPort").Text = "2102";
-                app.Get<TextBox>("tbUserID").Text = "rover";
-                app.Get<TextBox>("tbPassword").Text = "secret";
-                app.Get<TextBox>("tbMountPoint").Text = "MNT1";
-            });
+            app.Caster("caster.example", "2102", "rover", "secret", "MNT1");
             Assert.NotNull(app.Answer(DialogResult.Yes, () => app.Click("tabNTRIP", "btnReg")));
             Assert.True(Status(APPLIED, Color.Green), "StandAlone was not acknowledged");
 

@@ -61,20 +61,6 @@ namespace NM.CONFIG.Tests
 
         public NtripTests(AppFixture app, CasterFixture casters) { this.app = app; }
 
-        private void Caster(string host, string port, string user, string password, string mount)
-        {
-            app.Ui(() =>
-            {
-                ComboBox hosts = app.Get<ComboBox>("cmbNTRIPServerIP");
-                hosts.SelectedIndex = 3;
-                hosts.Text = host;
-                app.Get<TextBox>("tbNTRIPPort").Text = port;
-                app.Get<TextBox>("tbUserID").Text = user;
-                app.Get<TextBox>("tbPassword").Text = password;
-                app.Get<TextBox>("tbMountPoint").Text = mount;
-            });
-        }
-
         private Color Login()
         {
             app.Ui(() => app.Get<Button>("btnLoginTest").BackColor = SystemColors.Control);
@@ -86,7 +72,7 @@ namespace NM.CONFIG.Tests
         [Fact]
         public void GetSourcetableFillsTheGridAndADoubleClickTakesTheMountPoint()
         {
-            Caster("127.0.0.1", "2102", "", "", "");
+            app.Caster("127.0.0.1", "2102", "", "", "");
             app.Click("tabNTRIP", "btnNTRIPGetSourceTable");
             DataGridView grid = app.Get<DataGridView>("dataGridView1");
             Assert.Equal(1, app.Ui(() => grid.Rows.Count));
@@ -97,21 +83,21 @@ namespace NM.CONFIG.Tests
             app.Ui(() => typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, 0) }));
             Assert.Equal("MNT1", app.Text("tbMountPoint"));
 
-            Caster("no-such-host.invalid", "2102", "", "", "");
+            app.Caster("no-such-host.invalid", "2102", "", "", "");
             Assert.Equal("Host Name is not correct!!!", app.Answer(DialogResult.OK, () => app.Click("tabNTRIP", "btnNTRIPGetSourceTable")));
         }
 
         [Fact]
         public void LoginTestIsGreenForTheRightPasswordAndRedForAWrongOne()
         {
-            Caster("127.0.0.1", "2102", "", "secret", "");
+            app.Caster("127.0.0.1", "2102", "", "secret", "");
             Assert.Equal("MountPoint is not selected!!!\r\nUser ID is not designated!!!\r\n", app.Answer(DialogResult.OK, () => app.Click("tabNTRIP", "btnLoginTest")));
-            Caster("127.0.0.1", "2102", "rover", "", "MNT1");
+            app.Caster("127.0.0.1", "2102", "rover", "", "MNT1");
             Assert.Equal("Password is not designated!!!\r\n", app.Answer(DialogResult.OK, () => app.Click("tabNTRIP", "btnLoginTest")));
 
-            Caster("127.0.0.1", "2102", "rover", "wrong", "MNT1");
+            app.Caster("127.0.0.1", "2102", "rover", "wrong", "MNT1");
             Assert.Equal(Color.Red, Login());
-            Caster("127.0.0.1", "2102", "rover", "secret", "MNT1");
+            app.Caster("127.0.0.1", "2102", "rover", "secret", "MNT1");
             Assert.Equal(Color.Green, Login());
         }
 
@@ -119,7 +105,7 @@ namespace NM.CONFIG.Tests
         public void CorrectionsGoToTheModemAndClosingDisposesTheClient()
         {
             app.Connect();
-            Caster("127.0.0.1", "2102", "rover", "secret", "MNT1");
+            app.Caster("127.0.0.1", "2102", "rover", "secret", "MNT1");
             Assert.Equal(Color.Green, Login());
 
             // The caster's data goes to the device as it is; a modem request frame shows it arrived.
