@@ -23,6 +23,16 @@ namespace NM.CONFIG.Tests
             Assert.Equal(0, UBXCFG.getRetrnFreq(7, top));
         }
 
+        [Theory]
+        [InlineData(TOPFREQ.Hz30, 33)]
+        [InlineData(TOPFREQ.Hz20, 50)]
+        public void TopRateSetsTheMeasurementPeriod(TOPFREQ top, int milliseconds)
+        {
+            UBXCFG.setRATEFreq(top);
+            Assert.Equal(UBXCFG.cRATE_MEAS, UBXCFG.RATE_FREQ.Take(4).ToArray());
+            Assert.Equal(milliseconds, UBXCFG.RATE_FREQ[4] | UBXCFG.RATE_FREQ[5] << 8);
+        }
+
         [Fact]
         public void TopRateOffTurnsEveryMessageOff()
         {

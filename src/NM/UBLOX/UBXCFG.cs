@@ -114,13 +114,13 @@ namespace NM.UBLOX {
 					break;
 				case TOPFREQ.Hz30:
 					cRATE_MEAS.CopyTo(RATE_FREQ, 0);
-					RATE_FREQ[RATE_FREQ.Length - 2] = rshMecro(1000, 0);//freq_miilisec
-					RATE_FREQ[RATE_FREQ.Length - 1] = rshMecro(1000, 8);//freq_miilisec
+					RATE_FREQ[RATE_FREQ.Length - 2] = rshMecro(33, 0);//freq_miilisec
+					RATE_FREQ[RATE_FREQ.Length - 1] = rshMecro(33, 8);//freq_miilisec
 					break;
 				case TOPFREQ.Hz20:
 					cRATE_MEAS.CopyTo(RATE_FREQ, 0);
-					RATE_FREQ[RATE_FREQ.Length - 2] = rshMecro(1000, 0);//freq_miilisec
-					RATE_FREQ[RATE_FREQ.Length - 1] = rshMecro(1000, 8);//freq_miilisec
+					RATE_FREQ[RATE_FREQ.Length - 2] = rshMecro(50, 0);//freq_miilisec
+					RATE_FREQ[RATE_FREQ.Length - 1] = rshMecro(50, 8);//freq_miilisec
 					break;
 				case TOPFREQ.Hz10:
 					cRATE_MEAS.CopyTo(RATE_FREQ, 0);
