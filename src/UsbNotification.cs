@@ -64,14 +64,16 @@ static class UsbNotification
         // Allocate memory for the DevBroadcastDeviceinterface structure.
         nint devBroadcastDeviceInterfaceBuffer = Marshal.AllocHGlobal(devBroadcastDeviceInterfaceUsb.Size);
 
-        // Copy the DevBroadcastDeviceinterface structure to the buffer.
-        // Set fDeleteOld True to prevent memory leaks.        
-        Marshal.StructureToPtr(devBroadcastDeviceInterfaceUsb, devBroadcastDeviceInterfaceBuffer, true);
+        // Copy the DevBroadcastDeviceinterface structure to the buffer, which is new, so there is
+        // nothing old to delete.
+        Marshal.StructureToPtr(devBroadcastDeviceInterfaceUsb, devBroadcastDeviceInterfaceBuffer, false);
 
-        // The filter buffer is never freed here; a zero handle means registration failed and the
-        // error is available through Marshal.GetLastWin32Error because SetLastError is set.
+        // The filter is read during the call only, so its buffer is freed after it; a zero handle
+        // means registration failed and the error is available through Marshal.GetLastWin32Error
+        // because SetLastError is set.
         notificationHandle = RegisterDeviceNotification(windowHandle,
             devBroadcastDeviceInterfaceBuffer, usbOnly ? 0 : DEVICE_NOTIFY_ALL_INTERFACE_CLASSES);
+        Marshal.FreeHGlobal(devBroadcastDeviceInterfaceBuffer);
     }
 
     /// <summary>

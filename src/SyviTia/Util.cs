@@ -56,7 +56,7 @@ namespace SyviTia
             int len = Marshal.SizeOf(obj);
             byte[] arr = new byte[len];
             IntPtr ptr = Marshal.AllocHGlobal(len);
-            Marshal.StructureToPtr(obj, ptr, true);
+            Marshal.StructureToPtr(obj, ptr, false);
             Marshal.Copy(ptr, arr, 0, len);
             Marshal.FreeHGlobal(ptr);
             return arr;
@@ -547,19 +547,20 @@ position: 37°22'19.88'', 126°59'17.77'' ==> DMM: 3722.3313333, 12659.296166666
             RegistryKey rk1 = Registry.LocalMachine;
 
             RegistryKey rk2 = rk1.OpenSubKey(@"SYSTEM\CurrentControlSet\Enum\BTHENUM");
+            // A machine without Bluetooth has no such key, and so no Bluetooth ports.
+            if (rk2 == null) return ports;
             foreach (String skName in rk2.GetSubKeyNames()) {
                 RegistryKey rk3 = rk2.OpenSubKey(skName);
 
                 foreach (String skName2 in rk3.GetSubKeyNames()) {
                     RegistryKey rk4 = rk3.OpenSubKey(skName2);
-                    // A device key without a "Device Parameters" subkey gives null, and the next
-                    // call on it throws.
+                    // A device key without a "Device Parameters" subkey has no port.
                     RegistryKey rk5 = rk4.OpenSubKey("Device Parameters");
-                    String portName = (String)rk5.GetValue("PortName");
+                    String portName = rk5 == null ? null : (String)rk5.GetValue("PortName");
                     if (portName != null) {
                         ports.Add(portName);
                     }
-                    rk5.Close();
+                    if (rk5 != null) rk5.Close();
                     rk4.Close();
                 }
                 rk3.Close();
