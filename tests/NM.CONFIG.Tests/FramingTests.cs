@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using NM.SERIAL;
 using Xunit;
 
@@ -81,6 +82,28 @@ namespace NM.CONFIG.Tests
             Assert.True(QuanoriaProtocol.Parse(port, mixed, 10));
             Assert.Single(frames);
             Assert.Equal(DeviceEventType.DEVICES_LOAD, frames[0].Key);
+        }
+
+        [Fact]
+        public void OpenGivesUpAfterTenFailedTries()
+        {
+            NM.SERIAL.SerialPort missing = new NM.SERIAL.SerialPort("/dev/ttyUSB-missing", 115200);
+            System.GC.SuppressFinalize(missing);
+            Assert.Throws<System.ApplicationException>(() => missing.Open());
+        }
+
+        [Fact]
+        public void StartTakesItsPortAndDisposeEndsTheReaderThread()
+        {
+            SerialHandler handler = new SerialHandler();
+            System.GC.SuppressFinalize(handler.DevicePort);
+            // Baud 1 keeps the reader thread waiting to open, as at the program's start.
+            handler.Start("/dev/ttyUSB-test", 1);
+            Assert.Equal("/dev/ttyUSB-test", handler.DevicePort.Port);
+            Thread reader = (Thread)typeof(SerialHandler).GetField("_clThread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(handler);
+            Assert.True(reader.IsAlive);
+            handler.Dispose();
+            Assert.True(reader.Join(5000), "the reader thread outlived Dispose");
         }
 
         [Fact]

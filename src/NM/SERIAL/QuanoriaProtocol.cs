@@ -30,7 +30,7 @@ namespace NM.SERIAL
         static bool bNmea = false;
         public static void Init()
         {
-            // Leaves buffer and the NMEA flag as they are. While buffer is non-null, a leading '$'
+            // Leaves buffer and the NMEA flag as they are. While a frame is under way, a leading '$'
             // is not taken as NMEA.
             offset = length = 0;
         }
@@ -55,7 +55,7 @@ namespace NM.SERIAL
             {
                 // Empty data throws here and the exception is swallowed. The loop below then runs
                 // zero times and true is returned.
-                if ((data[0] == '$') && (buffer == null))
+                if ((data[0] == '$') && (buffer == null) && (offset == 0))
                 {
                     offset = 0;
                     length = 0;

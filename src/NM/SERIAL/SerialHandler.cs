@@ -83,6 +83,7 @@ namespace NM.SERIAL
                 _clThread = null;
             }
 
+            DevicePort.Port = serialPort;
             DevicePort.BaudRate = BaudRate;
             _clThreadStart = new ThreadStart(DevicePort.Run);
             _clThread = new Thread(_clThreadStart);
@@ -158,6 +159,8 @@ namespace NM.SERIAL
         public void Dispose()
         {
             Close();
+            // Run never returns by itself, as in Start; at shutdown the runtime ends it.
+            if (_clThread != null && !Environment.HasShutdownStarted) _clThread.Abort();
             GC.SuppressFinalize(this);
         }
 

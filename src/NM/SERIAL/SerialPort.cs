@@ -165,7 +165,7 @@ namespace NM.SERIAL
                 return;
             }
 
-            if (num == 0)
+            if (num < 0)
             {
                 throw (new ApplicationException("Could not open com port"));
             }
