@@ -16,7 +16,7 @@ import tty
 
 ACK, NACK, LOGIN_INFO, LTE_INFO, SERVER_INFO, APN_INFO, DEVICES_LOAD = 1, 2, 16, 17, 19, 20, 21
 RESET, DR_STATUS_CHECK, EXT_USB_PATH, WDG_RESET, BT_PATH, FW_UPDATE, GPS = 23, 25, 26, 29, 30, 31, 32
-MAX_FRAME = 320  # the program's send buffer
+MAX_FRAME = 1024  # longer than any request the program sends (the user-server record is the longest)
 
 state = {
     "tech": "LTE", "carrier": "SKTelecom", "phone": "01012345678", "imsi": "450050123456789",

@@ -52,6 +52,16 @@ namespace NM.CONFIG.Tests
         }
 
         [Fact]
+        public void ReopeningTheOpenPortAsTheCountdownDoesLeavesItOpen()
+        {
+            app.Connect();
+            int from = app.PacketCount;
+            app.Ui(() => app.Form.EnableSerialPort());
+            Assert.True(app.WaitFor(() => MainForm.DEVICE.IsPortOpen && app.PacketsSince(from, DeviceEventType.LOGIN_INFO).Length > 0, 5000), "the port did not reopen" + app.PortState());
+            app.Disconnect();
+        }
+
+        [Fact]
         public void RefreshListsThePortsPresentAndPortScanIsSaved()
         {
             app.Disconnect();
@@ -115,6 +125,39 @@ namespace NM.CONFIG.Tests
             app.Ui(() => app.Get<TextBox>("tbAPN").Text = "");
             app.Answer(DialogResult.Yes, () => app.Click("tabSTATUS", "btnApplyThisAPN"));
             Assert.True(Status(NOT_APPLIED, Color.Orange), "an empty APN was not refused");
+        }
+
+        /// <summary>Hands a reply to the form in pieces, as the serial thread does.</summary>
+        private static void Reply(DeviceEventType type, params string[] pieces)
+        {
+            foreach (string piece in pieces) MainForm.DEVICE.DevicePort.FireEvent(type, piece.Select(c => (byte)c).ToArray());
+        }
+
+        [Fact]
+        public void AReplyInPiecesIsShownAndLeavesNothingForTheNext()
+        {
+            Reply(DeviceEventType.NTRIP_INFO, "caster.example,2102", ",rover,MNT1");
+            Assert.Equal("MNT1", app.Text("tbMountPoint"));
+            Reply(DeviceEventType.NTRIP_INFO, "caster.example,2103", ",rover,MNT2");
+            Assert.Equal("2103", app.Text("tbNTRIPPort"));
+            Assert.Equal("MNT2", app.Text("tbMountPoint"));
+
+            Reply(DeviceEventType.DEVICE_MONITOR, "4,2", ",2,0.1,0.2,0.3");
+            Assert.Equal("RTK Fixed", app.Text("tbGpsFix"));
+            Reply(DeviceEventType.DEVICE_MONITOR, "1,2", ",2,1.1,1.2,1.3");
+            Assert.Equal("GPS", app.Text("tbGpsFix"));
+            Assert.Equal("1.1", app.Text("tbEastError"));
+        }
+
+        [Fact]
+        public void GgaIsBuiltFromNumericCoordinatesOnly()
+        {
+            MethodInfo gga = typeof(MainForm).GetMethod("BtnGGA_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+            app.Ui(() => { app.Get<TextBox>("tbLatitude").Text = "37.5N"; app.Get<TextBox>("tbLongitude").Text = "127"; });
+            Assert.Equal("Please describe latitude and longitude values in numbers!!!\r\n", app.Answer(DialogResult.OK, () => gga.Invoke(app.Form, new object[] { null, EventArgs.Empty })));
+            app.Ui(() => app.Get<TextBox>("tbLatitude").Text = "37.5");
+            app.Ui(() => gga.Invoke(app.Form, new object[] { null, EventArgs.Empty }));
+            Assert.StartsWith("$GPGGA,", app.Text("tbGGA"));
         }
 
         [Fact]
@@ -306,6 +349,24 @@ namespace NM.CONFIG.Tests
             app.Ui(() => { app.Get<TextBox>("tbStringRequest").Text = "X"; app.Get<TextBox>("tbBinaryResponse").Text = "0A"; });
             app.Click("tabUserServer", "btnUserServerClear");
             Assert.Equal("", app.Text("tbStringRequest") + app.Text("tbBinaryResponse"));
+        }
+
+        [Fact]
+        public void UserServerTakesABinaryRequestAtItsFullLength()
+        {
+            app.Connect();
+            string request = new string('A', 256), response = new string('B', 64);
+            SetUserServer(() =>
+            {
+                app.Get<Button>("btnUserServerClear").PerformClick();
+                app.Get<TextBox>("tbUserServerIP").Text = "server.example";
+                app.Get<TextBox>("tbUserServerPort").Text = "5000";
+                app.Get<TextBox>("tbBinaryRequest").Text = request;
+                app.Get<TextBox>("tbBinaryResponse").Text = response;
+            });
+            ReadUserServer();
+            Assert.Equal(request, app.Text("tbBinaryRequest"));
+            Assert.Equal(response, app.Text("tbBinaryResponse"));
         }
 
         [Fact]

@@ -82,7 +82,13 @@ namespace NM.CONFIG.Tests
 
             app.Ui(() => typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, 0) }));
             Assert.Equal("MNT1", app.Text("tbMountPoint"));
+            // A header names no mount point; Mono's grid cannot raise the cell event for it as Windows' does.
+            app.Ui(() => app.Get<TextBox>("tbMountPoint").Text = "");
+            app.Ui(() => typeof(MainForm).GetMethod("DataGridView1_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(app.Form, new object[] { grid, new DataGridViewCellEventArgs(0, -1) }));
+            Assert.Equal("", app.Text("tbMountPoint"));
 
+            app.Caster("127.0.0.1", "21o2", "", "", "");
+            Assert.Equal("Port is not correct!!!", app.Answer(DialogResult.OK, () => app.Click("tabNTRIP", "btnNTRIPGetSourceTable")));
             app.Caster("no-such-host.invalid", "2102", "", "", "");
             Assert.Equal("Host Name is not correct!!!", app.Answer(DialogResult.OK, () => app.Click("tabNTRIP", "btnNTRIPGetSourceTable")));
         }
@@ -94,6 +100,8 @@ namespace NM.CONFIG.Tests
             Assert.Equal("MountPoint is not selected!!!\r\nUser ID is not designated!!!\r\n", app.Answer(DialogResult.OK, () => app.Click("tabNTRIP", "btnLoginTest")));
             app.Caster("127.0.0.1", "2102", "rover", "", "MNT1");
             Assert.Equal("Password is not designated!!!\r\n", app.Answer(DialogResult.OK, () => app.Click("tabNTRIP", "btnLoginTest")));
+            app.Caster("127.0.0.1", "", "rover", "secret", "MNT1");
+            Assert.Equal("Port is not correct!!!\r\n", app.Answer(DialogResult.OK, () => app.Click("tabNTRIP", "btnLoginTest")));
 
             app.Caster("127.0.0.1", "2102", "rover", "wrong", "MNT1");
             Assert.Equal(Color.Red, Login());

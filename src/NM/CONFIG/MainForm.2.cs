@@ -181,8 +181,8 @@ namespace NM.CONFIG
                         String s_LteInfos = System.Text.Encoding.UTF8.GetString(e.packet, 0, e.packet.Length);
                         String[] s_LteInfo = s_LteInfos.Split(new char[] { ',' });
                         // NTRIP_INFO needs 4 fields. It shares the strLteInfo buffer with the
-                        // LTE_INFO and SERVER_INFO handlers, and it never clears that buffer
-                        // itself.
+                        // LTE_INFO and SERVER_INFO handlers, and clears it once the reply is
+                        // taken.
                         if (s_LteInfo.Length < 4)
                         {
                             strLteInfo += s_LteInfos;
@@ -236,6 +236,7 @@ namespace NM.CONFIG
                                     break;
                             }
                         }
+                        strLteInfo = "";
                         break;
                     }
                 case NM.SERIAL.DeviceEventType.SERVER_INFO:
@@ -520,6 +521,7 @@ namespace NM.CONFIG
                                 
                             }
                         }
+                        strLteInfo = "";
                     }
                     break;
                     
@@ -710,6 +712,7 @@ namespace NM.CONFIG
                                     break;
                             }
                         }
+                        strDevInfo = "";
                         break;
                     }
 
@@ -785,8 +788,8 @@ namespace NM.CONFIG
                         String s_DnsSites = System.Text.Encoding.UTF8.GetString(e.packet, 0, e.packet.Length);
                         String[] s_DnsLists = s_DnsSites.Split(new char[] { ',' });
 
-                        // Site lists need 3 fields and share the strLteInfo buffer. This handler
-                        // never clears the buffer.
+                        // Site lists need 3 fields and share the strLteInfo buffer, which this
+                        // handler clears once the reply is taken.
                         if (s_DnsLists.Length < 3)
                         {
                             strLteInfo += s_DnsSites;
@@ -814,6 +817,7 @@ namespace NM.CONFIG
                                 tbSite3.Text = str;
                             }
                         }
+                        strLteInfo = "";
                     }
                     break;
 
@@ -972,6 +976,7 @@ namespace NM.CONFIG
 															case 13: tbMfgBattAdc.Text = str; break;
 													}
 											}
+											strDevInfo = "";
 											break;
 									}
 
@@ -1110,10 +1115,16 @@ namespace NM.CONFIG
                 }
             }
 
-            // The port box must hold an integer or Int32.Parse throws. Each request replaces
-            // gNTRIP without disposing the previous client.
+            int port;
+            if (!Int32.TryParse(tbNTRIPPort.Text, out port) || port < System.Net.IPEndPoint.MinPort || port > System.Net.IPEndPoint.MaxPort)
+            {
+                MessageBox.Show("Port is not correct!!!");
+                return;
+            }
+            // Each request replaces gNTRIP, and the previous client is disposed first.
+            if (gNTRIP != null) gNTRIP.Dispose();
             gNTRIP = new NTRIP.NTRIPClient(
-                new System.Net.IPEndPoint(destIp, Int32.Parse(tbNTRIPPort.Text)),
+                new System.Net.IPEndPoint(destIp, port),
                 DEVICE);
 
             // Hosts starting with "fkp" request the source table in the alternate mode.
@@ -1142,9 +1153,9 @@ namespace NM.CONFIG
                 System.Threading.Thread.Sleep(100);
 
                 e.Cancel = true;
+                close_pending = true;
                 Thread t = new Thread(new ThreadStart(CloseSerialOnExit));
                 t.Start();
-                close_pending = true;
             }
             
             scan_running = false;
@@ -1210,6 +1221,10 @@ namespace NM.CONFIG
             else if (tbPassword.TextLength == 0)
                 error_msg.Append("Password is not designated!!!\r\n");
 
+            int port;
+            if (!Int32.TryParse(tbNTRIPPort.Text, out port) || port < System.Net.IPEndPoint.MinPort || port > System.Net.IPEndPoint.MaxPort)
+                error_msg.Append("Port is not correct!!!\r\n");
+
             if (error_msg.Length > 0)
             {
                 MessageBox.Show(error_msg.ToString());
@@ -1230,8 +1245,9 @@ namespace NM.CONFIG
                 }
             }
 
+            if (gNTRIP != null) gNTRIP.Dispose();
             gNTRIP = new NTRIP.NTRIPClient(
-                new System.Net.IPEndPoint(destIp, Int32.Parse(tbNTRIPPort.Text)),
+                new System.Net.IPEndPoint(destIp, port),
                 tbUserID.Text,
                 tbPassword.Text,
                 DEVICE);

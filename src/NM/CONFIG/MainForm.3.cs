@@ -21,7 +21,9 @@ namespace NM.CONFIG {
         private void DataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             var myDataGridView = (DataGridView)sender;
-            tbMountPoint.Text = myDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
+            // A header has no cell, and an empty cell no value: neither names a mount point.
+            if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
+            tbMountPoint.Text = Convert.ToString(myDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
         }
 
         /// <summary>
@@ -30,10 +32,8 @@ namespace NM.CONFIG {
         /// </summary>
         void send_packet(DeviceEventType cmd, char[] msg, int len) {
             int tx_len = 0;
-            // The payload must fit into this fixed buffer together with the six framing characters
-            // and the padding, or CopyTo or the padding loop throws before the try block is
-            // reached.
-            char[] query_cmd = new char[320];
+            // The buffer holds the payload, the six framing characters and the padding.
+            char[] query_cmd = new char[(msg == null ? 0 : msg.Length) + 6 + USB_CHUNK_SIZE];
             query_cmd[tx_len++] = 'ª';
             // These two slots reserve room for the length, which is filled in once the payload
             // size is known.
@@ -41,14 +41,13 @@ namespace NM.CONFIG {
             query_cmd[tx_len++] = (char)0;
             query_cmd[tx_len++] = (char)(cmd);
             if (msg != null) {
-                // Only the first len characters count, but CopyTo copies the whole msg array, so
-                // msg itself must fit after the four header slots.
+                // Only the first len characters count, but CopyTo copies the whole msg array.
                 msg.CopyTo(query_cmd, tx_len);
                 tx_len += len;
             }
             // The length covers the command byte and the payload, stored low byte first. For
             // example, a 5-character payload gives tx_len 9, so the length is 6 (low 6, high 0).
-            query_cmd[1] = (char)(tx_len - 3);
+            query_cmd[1] = (char)((tx_len - 3) & 0xff);
             query_cmd[2] = (char)((tx_len - 3) >> 8);
             // The checksum is computed by Util.CalcCharXor starting at the command byte, position
             // 3, and is written before the end marker.
@@ -253,6 +252,11 @@ namespace NM.CONFIG {
                 else
                     System.Windows.Forms.MessageBox.Show("Please describe a desired longitued value!!!\r\n");
             } else {
+                double latitude, longitude;
+                if (!Double.TryParse(tbLatitude.Text, out latitude) || !Double.TryParse(tbLongitude.Text, out longitude)) {
+                    System.Windows.Forms.MessageBox.Show("Please describe latitude and longitude values in numbers!!!\r\n");
+                    return;
+                }
                 var cdatetime = System.DateTime.UtcNow;
                 // Only latitude and longitude come from the user. Time is the current UTC, the
                 // hemispheres are fixed to N and E, and the fix quality, satellite count, HDOP,
@@ -260,9 +264,9 @@ namespace NM.CONFIG {
                 string ggaString = NMEAParser
                     .BuildSentence(TalkerIdentifiers.GP, SentenceIdentifiers.GGA
                         , cdatetime //UTC Time
-                                    , Double.Parse(tbLatitude.Text.ToString()) // Latitude					
+                                    , latitude // Latitude					
                                                                                , "N"
-                                    , Double.Parse(tbLongitude.Text.ToString())  // Longitude
+                                    , longitude  // Longitude
                                                                                  , "E"
                                     , "GPS fix" // Fix
                                     , 37 // SVs used 
@@ -790,7 +794,7 @@ namespace NM.CONFIG {
             tbLteIMEI.Text = "";
             // Clears the accumulated identity text so the reply to this request is not appended to
             // older data.
-            strDevInfo.Remove(0, strDevInfo.Length);
+            strDevInfo = strDevInfo.Remove(0, strDevInfo.Length);
         }
 
         private void BtnProgram_Click(object sender, EventArgs e)
@@ -871,7 +875,7 @@ namespace NM.CONFIG {
         {
             SetTimeout(3);
             send_packet(DeviceEventType.LTE_INFO, null, 0);
-            strLteInfo.Remove(0, strLteInfo.Length);
+            strLteInfo = strLteInfo.Remove(0, strLteInfo.Length);
         }
 
         private void BtnExtUsbPathSW_Click(object sender, EventArgs e)
@@ -893,7 +897,7 @@ namespace NM.CONFIG {
             send_packet(DeviceEventType.DNSQUERY_SITES, null, 0);
             // The DNS site reply appears to share the strLteInfo buffer, which is cleared here so
             // old data is not mixed in.
-            strLteInfo.Remove(0, strLteInfo.Length);
+            strLteInfo = strLteInfo.Remove(0, strLteInfo.Length);
         }
 
         private void BtnDnsQueryClear_Click(object sender, EventArgs e)

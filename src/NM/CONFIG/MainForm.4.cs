@@ -61,7 +61,7 @@ namespace NM.CONFIG
             send_packet(DeviceEventType.SERVER_INFO, buf, i);
             // strLteInfo is emptied after the request is sent, so reply text is gathered from a
             // clean buffer.
-            strLteInfo.Remove(0, strLteInfo.Length);
+            strLteInfo = strLteInfo.Remove(0, strLteInfo.Length);
         }
 
         private void btnGpsHangup_Click(object sender, EventArgs e)
@@ -141,12 +141,13 @@ namespace NM.CONFIG
             try
             {
                 // If no site box has been double-clicked, SelectedControl may be null. The catch
-                // shows a message, but the queries below still run.
+                // shows a message, and no query is sent.
                 q.Domain = SelectedControl.Text.Trim();
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "Site Name should be typed at first.");
+                return;
             }
 
             q.QueryType = Types.NS;
@@ -251,7 +252,8 @@ namespace NM.CONFIG
             }
 
             int i = 0;
-            char[] buf = new char[256];
+            // Room for every box at its MaxLength (the binary request alone takes 256).
+            char[] buf = new char[512];
 
             //1. Client Mode(0x31, 0x32, 0x33)
             if (chkRealyServer.Checked)
@@ -379,8 +381,6 @@ namespace NM.CONFIG
                 i += tbCustomTxInterval.Text.Length;
             }
 
-            // buf is 256 chars, and long IP, request, response or ID texts can overrun it, since
-            // no length check is made here.
             Array.Resize<char>(ref buf, i);
             SetTimeout(3);
             send_packet(DeviceEventType.SERVER_INFO, buf, i);

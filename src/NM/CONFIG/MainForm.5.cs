@@ -201,10 +201,10 @@ namespace NM.CONFIG
                     tbMountPoint.Text = key.GetValue("MountPoint") as string;
                 if (key.GetValue("Latitude") != null)
                 {
-                    tbGGA.Text = key.GetValue("Latitude") as string;
+                    tbLatitude.Text = key.GetValue("Latitude") as string;
                 }
                 if (key.GetValue("Longitude") != null)
-                    tbGGA.Text = key.GetValue("Longitude") as string;
+                    tbLongitude.Text = key.GetValue("Longitude") as string;
                 if (key.GetValue("PreviousID") != null)
                     tbPreviousID.Text = key.GetValue("PreviousID") as string;
             }
@@ -401,6 +401,7 @@ namespace NM.CONFIG
                         // HostName2IP turns the name into an address string. IPAddress.Parse
                         // throws if the result is not a valid address.
                         IPAddress ip = IPAddress.Parse(HostName2IP(cmbNTRIPServerIP.Text.Trim()));
+                        if (gNTRIP != null) gNTRIP.Dispose();
                         gNTRIP = new NTRIPClient(new IPEndPoint(ip, int.Parse(tbNTRIPPort.Text)), DEVICE);
                         // A host name starting with "fkp" asks for the source table in a different
                         // mode.

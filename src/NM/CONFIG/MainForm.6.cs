@@ -257,11 +257,11 @@ namespace NM.CONFIG
          query = new byte[5] { 0x02, 0xe0, 0x02, 0x43, 0x00 };
          usOutMsgFreq[7] = GetMessageFreq(gpsPelravik.QueryMessage(query, 10));
 
-         // The fourth query byte is kept as GpsModeBeforeUpdate so that btnOutMsgApply_Click can
-         // send it back in its mode frame.
+         // The mode the receiver reports is kept as GpsModeBeforeUpdate so that
+         // btnOutMsgApply_Click can send it back in its mode frame.
          query = new byte[5] { 0x02, 0xa0, 0x00, 0x3c, 0x00 };
-         GpsModeBeforeUpdate = query[3];
-         GPSMODE mode = (GPSMODE)gpsPelravik.QueryMode(query, 10);
+         GpsModeBeforeUpdate = gpsPelravik.QueryMode(query, 10);
+         GPSMODE mode = (GPSMODE)GpsModeBeforeUpdate;
          Debug.Print($"GpsMode = {mode}");
 
 
@@ -530,9 +530,9 @@ namespace NM.CONFIG
          String msgPayload = hexEncodedString.ToString();
 
          writeData = msgPayload;
-         // This writes straight to serialPort1 without checking isConnected, unlike
-         // btnMGTE_SendHandler paths that go through the handler.
-         serialPort1.WriteLine(writeData);
+         // This writes straight to serialPort1, not through btnMGTE_SendHandler, so only while
+         // the port is open.
+         if (serialPort1.IsOpen == true) serialPort1.WriteLine(writeData);
       }
 
 
@@ -564,7 +564,7 @@ namespace NM.CONFIG
 			String msgPayload = hexEncodedString.ToString();
 
 			writeData = msgPayload;
-			serialPort1.WriteLine(writeData);
+			if (serialPort1.IsOpen == true) serialPort1.WriteLine(writeData);
 		}
 
 		void btnGpsHangup_Click(object sender, EventArgs e)
@@ -595,7 +595,7 @@ namespace NM.CONFIG
 			String msgPayload = hexEncodedString.ToString();
 
 			writeData = msgPayload;
-			serialPort1.WriteLine(writeData);
+			if (serialPort1.IsOpen == true) serialPort1.WriteLine(writeData);
 		}
 
 		void btnNtripHangup_Click(object sender, EventArgs e)
@@ -626,7 +626,7 @@ namespace NM.CONFIG
 			String msgPayload = hexEncodedString.ToString();
 
 			writeData = msgPayload;
-			serialPort1.WriteLine(writeData);
+			if (serialPort1.IsOpen == true) serialPort1.WriteLine(writeData);
 		}
       #endregion fwtab
 

@@ -662,11 +662,13 @@ namespace NM.CONFIG
         public void EnableSerialPort()
         {
             // A port is closed on a separate thread only when it is open at a baud rate above 600.
-            // The reopen below then goes ahead without waiting for that close to finish.
+            // The reopen below waits for that close, which would otherwise undo it; the form keeps
+            // handling its messages meanwhile, as packets still under way are handed to it.
             if (DEVICE.IsPortOpen == true && DEVICE.DevicePort != null && DEVICE.DevicePort.BaudRate > 600) // 같은 Port이며, 600 이하가 아니면 내부 CLOSE
             {
                 Thread closeTask = new Thread(new ThreadStart(CloseSerialOnExit));
                 closeTask.Start();
+                while (!closeTask.Join(10)) Application.DoEvents();
             }
             // With no port selected or no device port object, nothing is opened and selectedPort
             // keeps its earlier value.
