@@ -370,9 +370,9 @@ namespace NM.CONFIG
                                                     case 2:
                                                             int indexV = str.LastIndexOf(' ');
                                                             if(indexV>=0)
-                                                                tbStringResponse.Text = str.Substring(indexV+1);
+                                                                tbStringRequest.Text = str.Substring(indexV+1);
                                                             else
-                                                                tbStringResponse.Text = str;
+                                                                tbStringRequest.Text = str;
                                                             break;
                                                     case 3:
                                                             break;

@@ -36,19 +36,28 @@ namespace NM.CONFIG
         private void TbSite1_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == Convert.ToChar(Keys.Return))
+            {
+                SelectedControl = (TextBox)sender;
                 BtnDnsQueryTest_Click(sender, e);
+            }
         }
 
         private void TbSite2_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == Convert.ToChar(Keys.Return))
+            {
+                SelectedControl = (TextBox)sender;
                 BtnDnsQueryTest_Click(sender, e);
+            }
         }
 
         private void TbSite3_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == Convert.ToChar(Keys.Return))
+            {
+                SelectedControl = (TextBox)sender;
                 BtnDnsQueryTest_Click(sender, e);
+            }
         }
 
         private void BtnReadNtripAccount_Click(object sender, EventArgs e)
@@ -188,11 +197,11 @@ namespace NM.CONFIG
                 DnsResponse r = q.Response;
                 try
                 {
-                    // Every answer in the MX query is cast to MX. A non-MX record throws, the
-                    // catch swallows it, and the line is left without its line break.
-                    foreach (MX rr in r.Answers)
+                    // Answers other than MX records (a CNAME, say) are passed over.
+                    foreach (ResourceRecord rr in r.Answers)
                     {
-                        rtbResult.Text += rr.Preference + " / " + rr.Exchange + ", ";
+                        MX mx = rr as MX;
+                        if (mx != null) rtbResult.Text += mx.Preference + " / " + mx.Exchange + ", ";
                     }
                     rtbResult.Text += "\r\n";
                 }

@@ -406,9 +406,10 @@ namespace NM.CONFIG
                         // A host name starting with "fkp" asks for the source table in a different
                         // mode.
                         SourceTable st = gNTRIP.GetSourceTable(cmbNTRIPServerIP.Text.StartsWith("fkp") ? true : false);
-                        // The mount point of the last stream in the table is used. This needs at
-                        // least one stream, because an empty list makes the index -1 and throws.
-                        tbMountPoint.Text = st.DataStreams[st.DataStreams.Count - 1].mount_point;
+                        // The mount point of the last stream in the table is used. A failed request
+                        // or a table without streams leaves the box as it is.
+                        if (st != null && st.DataStreams.Count > 0)
+                            tbMountPoint.Text = st.DataStreams[st.DataStreams.Count - 1].mount_point;
                         cmbNTRIPServerIP.DropDownStyle = ComboBoxStyle.DropDownList;
                     }
                 }

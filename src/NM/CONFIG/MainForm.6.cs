@@ -82,7 +82,7 @@ namespace NM.CONFIG
       {
          lbAPNLength.Text = ($"{tbAPN.Text.Length}");
 
-         if (lbAPNLength.Text.Length > 36) lbAPNLength.BackColor = SystemColors.Info;
+         if (tbAPN.Text.Length > 36) lbAPNLength.BackColor = SystemColors.Info;
          else lbAPNLength.BackColor = SystemColors.Control;
       }
 
@@ -669,7 +669,7 @@ namespace NM.CONFIG
                   Array ipArr = Dns.GetHostAddresses(dnsTarget);
                   foreach (IPAddress a in ipArr)
                   {
-                     rtbResult.AppendText($"{a}");
+                     rtbResult.AppendText($"{a},");
                   }
                   rtbResult.AppendText($"  consumed Time: {mySW.ElapsedMilliseconds} ms\n");
                }
@@ -816,7 +816,7 @@ namespace NM.CONFIG
       {
          lblSite1Count.Text = ($"{tbSite1.Text.Length}");
 
-         if (lblSite1Count.Text.Length > 127) lblSite1Count.BackColor = SystemColors.Info;
+         if (tbSite1.Text.Length > 127) lblSite1Count.BackColor = SystemColors.Info;
          else lblSite1Count.BackColor = SystemColors.Control;
 
       }
@@ -854,7 +854,7 @@ namespace NM.CONFIG
       {
          lblSite2Count.Text = ($"{tbSite2.Text.Length}");
 
-         if (lblSite2Count.Text.Length > 127) lblSite2Count.BackColor = SystemColors.Info;
+         if (tbSite2.Text.Length > 127) lblSite2Count.BackColor = SystemColors.Info;
          else lblSite2Count.BackColor = SystemColors.Control;
 
       }
@@ -890,7 +890,7 @@ namespace NM.CONFIG
       {
          lblSite3Count.Text = ($"{tbSite3.Text.Length}");
 
-         if (lblSite3Count.Text.Length > 127) lblSite3Count.BackColor = SystemColors.Info;
+         if (tbSite3.Text.Length > 127) lblSite3Count.BackColor = SystemColors.Info;
          else lblSite3Count.BackColor = SystemColors.Control;
 
       }
@@ -1138,7 +1138,7 @@ namespace NM.CONFIG
       {
          lbStringRequestLength.Text = ($"{tbStringRequest.Text.Length}");
 
-         if (lbStringRequestLength.Text.Length > 128) lbStringRequestLength.BackColor = SystemColors.Info;
+         if (tbStringRequest.Text.Length > 128) lbStringRequestLength.BackColor = SystemColors.Info;
          else lbStringRequestLength.BackColor = SystemColors.Control;
 
       }
@@ -1147,7 +1147,7 @@ namespace NM.CONFIG
       {
          lbStringResponseLength.Text = ($"{tbStringResponse.Text.Length}");
 
-         if (lbStringResponseLength.Text.Length > 32) lbStringResponseLength.BackColor = SystemColors.Info;
+         if (tbStringResponse.Text.Length > 32) lbStringResponseLength.BackColor = SystemColors.Info;
          else lbStringResponseLength.BackColor = SystemColors.Control;
 
       }
@@ -1157,7 +1157,7 @@ namespace NM.CONFIG
       {
          lbBinaryResponseLength.Text = ($"{tbBinaryResponse.Text.Length}");
 
-         if (lbBinaryResponseLength.Text.Length > 64) lbBinaryResponseLength.BackColor = SystemColors.Info;
+         if (tbBinaryResponse.Text.Length > 64) lbBinaryResponseLength.BackColor = SystemColors.Info;
          else lbBinaryResponseLength.BackColor = SystemColors.Control;
       }
 
@@ -1165,7 +1165,7 @@ namespace NM.CONFIG
       {
          lbBinaryRequestLength.Text = ($"{tbBinaryRequest.Text.Length}");
 
-         if (lbBinaryRequestLength.Text.Length > 256) lbBinaryRequestLength.BackColor = SystemColors.Info;
+         if (tbBinaryRequest.Text.Length > 256) lbBinaryRequestLength.BackColor = SystemColors.Info;
          else lbBinaryRequestLength.BackColor = SystemColors.Control;
 
 
