@@ -307,9 +307,9 @@ namespace SyviTia
             double fLat2 = Math.Asin(Math.Sin(fLat1) * Math.Cos(fDist) + Math.Cos(fLat1) * Math.Sin(fDist) * Math.Cos(fAngle));
             double fLon2 = fLon1 + Math.Atan2(Math.Sin(fAngle) * Math.Sin(fDist) * Math.Cos(fLat1), Math.Cos(fDist) - Math.Sin(fLat1) * Math.Sin(fLat2));
 
-            // Normalises longitude toward -180 to 180. C# % keeps the sign of the dividend, so a
-            // sum below -PI is not wrapped.
-            fLon2 = (fLon2 + Math.PI) % (2 * Math.PI) - Math.PI;
+            // Normalises longitude to -180 to 180. C# % keeps the sign of the dividend, so the sum
+            // is first made positive.
+            fLon2 = (fLon2 + 3 * Math.PI) % (2 * Math.PI) - Math.PI;
 
             lat2 = fLat2 * RAD2DEG;
             lon2 = fLon2 * RAD2DEG;
@@ -356,8 +356,9 @@ position: 37°22'19.88'', 126°59'17.77'' ==> DMM: 3722.3313333, 12659.296166666
             double dLatm, dLonm, dSpeedKt, dCourseM;
             byte byCs = 0;
 
-            strDate = System.DateTime.UtcNow.ToString("ddMMyy");
-            strTime = System.DateTime.UtcNow.ToString("HHmmss");
+            System.DateTime now = System.DateTime.UtcNow;
+            strDate = now.ToString("ddMMyy");
+            strTime = now.ToString("HHmmss");
             dLatm = DDD2DMM(dLat);
             dLonm = DDD2DMM(dLon);
             // Speed is converted from km/h to knots; zero or negative input gives 0 knots.
@@ -370,11 +371,10 @@ position: 37°22'19.88'', 126°59'17.77'' ==> DMM: 3722.3313333, 12659.296166666
             dCourseM = dCourse;
 
             if (isFixed) {
-                // Hemisphere letters are always N and E, so negative latitudes or longitudes are
-                // written with a minus sign instead. The sentence ends with '*' so the checksum
-                // can be appended.
-                strRmc = String.Format("$GPRMC,{0:d6}.00,A,{1:f5},N,{2:f5},E,{3:f2},{4:f2},{5:d6},,E,A*",
-                    strTime, dLatm, dLonm, dSpeedKt, dCourseM, strDate);
+                // South and west are given by their hemisphere letters, with the values unsigned.
+                // The sentence ends with '*' so the checksum can be appended.
+                strRmc = String.Format("$GPRMC,{0:d6}.00,A,{1:f5},{6},{2:f5},{7},{3:f2},{4:f2},{5:d6},,E,A*",
+                    strTime, Math.Abs(dLatm), Math.Abs(dLonm), dSpeedKt, dCourseM, strDate, dLat < 0 ? "S" : "N", dLon < 0 ? "W" : "E");
             }
             else {
                 // Without a fix, only time, date and the V status flags are sent; position fields
@@ -410,7 +410,7 @@ position: 37°22'19.88'', 126°59'17.77'' ==> DMM: 3722.3313333, 12659.296166666
                     // characters is dropped, for example 3276 characters when MaxLength is 32767.
                     if ((txtBox.TextLength + strLog.Length) > txtBox.MaxLength) {
                         string StringText = (System.String)txtBox.Text;
-                        txtBox.Text = StringText.Substring((int)((float)txtBox.MaxLength * 0.1f));
+                        txtBox.Text = StringText.Substring(Math.Min(StringText.Length, (int)((float)txtBox.MaxLength * 0.1f)));
                     }
                     // AppendText moves the caret to the end and scrolls there; assigning Text
                     // instead leaves the view where the control puts it.
@@ -425,7 +425,7 @@ position: 37°22'19.88'', 126°59'17.77'' ==> DMM: 3722.3313333, 12659.296166666
             else {
                 if ((txtBox.TextLength + strLog.Length) > txtBox.MaxLength) {
                     string StringText = (System.String)txtBox.Text;
-                    txtBox.Text = StringText.Substring((int)((float)txtBox.MaxLength * 0.1f));
+                    txtBox.Text = StringText.Substring(Math.Min(StringText.Length, (int)((float)txtBox.MaxLength * 0.1f)));
                 }
                 if (isAutoScroll) {
                     txtBox.AppendText(strLog);
@@ -453,7 +453,7 @@ position: 37°22'19.88'', 126°59'17.77'' ==> DMM: 3722.3313333, 12659.296166666
                     // can still go slightly past MaxLength.
                     if ((txtBox.TextLength + strLog.Length) > txtBox.MaxLength) {
                         string StringText = (System.String)txtBox.Text;
-                        txtBox.Text = StringText.Substring((int)((float)txtBox.MaxLength * 0.1f));
+                        txtBox.Text = StringText.Substring(Math.Min(StringText.Length, (int)((float)txtBox.MaxLength * 0.1f)));
                     }
                     if (isAutoScroll) {
                         txtBox.AppendText(strTimeStamp + strLog);
@@ -466,7 +466,7 @@ position: 37°22'19.88'', 126°59'17.77'' ==> DMM: 3722.3313333, 12659.296166666
             else {
                 if ((txtBox.TextLength + strLog.Length) > txtBox.MaxLength) {
                     string StringText = (System.String)txtBox.Text;
-                    txtBox.Text = StringText.Substring((int)((float)txtBox.MaxLength * 0.1f));
+                    txtBox.Text = StringText.Substring(Math.Min(StringText.Length, (int)((float)txtBox.MaxLength * 0.1f)));
                 }
                 if (isAutoScroll) {
                     txtBox.AppendText(strTimeStamp + strLog);
