@@ -31,7 +31,14 @@ namespace System.IO.Ports
 
         public Encoding Encoding { get; set; } = Encoding.ASCII;
 
-        public string PortName { get; set; } = "COM1";
+        private string portName = "COM1";
+
+        /// <summary>As in the real class, null is refused and the name stays.</summary>
+        public string PortName
+        {
+            get { return portName; }
+            set { if (value == null) throw new ArgumentNullException("PortName"); portName = value; }
+        }
 
         public int BaudRate { get; set; } = 9600;
 
