@@ -1072,6 +1072,13 @@ namespace NM.CONFIG
             }
         }
 
+        /// <summary>
+        /// The caster port typed in the Mode tab, when it is a port number.
+        /// </summary>
+        private bool TryGetNtripPort(out int port) {
+            return Int32.TryParse(tbNTRIPPort.Text, out port) && port >= System.Net.IPEndPoint.MinPort && port <= System.Net.IPEndPoint.MaxPort;
+        }
+
         private void btnNTRIPGetSourceTable_Click(object sender, System.EventArgs e)
         {
             String ip;
@@ -1116,7 +1123,7 @@ namespace NM.CONFIG
             }
 
             int port;
-            if (!Int32.TryParse(tbNTRIPPort.Text, out port) || port < System.Net.IPEndPoint.MinPort || port > System.Net.IPEndPoint.MaxPort)
+            if (!TryGetNtripPort(out port))
             {
                 MessageBox.Show("Port is not correct!!!");
                 return;
@@ -1222,7 +1229,7 @@ namespace NM.CONFIG
                 error_msg.Append("Password is not designated!!!\r\n");
 
             int port;
-            if (!Int32.TryParse(tbNTRIPPort.Text, out port) || port < System.Net.IPEndPoint.MinPort || port > System.Net.IPEndPoint.MaxPort)
+            if (!TryGetNtripPort(out port))
                 error_msg.Append("Port is not correct!!!\r\n");
 
             if (error_msg.Length > 0)
