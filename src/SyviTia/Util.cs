@@ -296,7 +296,7 @@ namespace SyviTia
         /// Destination point from a start, a distance in metres and a bearing in degrees on a
         /// sphere of EARTH_RADIUS_FORMULA km.
         /// </summary>
-        public static void ClacGeoPos(double lat1, double lon1, double dist_meter, double angle, ref double lat2, ref double lon2)
+        public static void CalcGeoPos(double lat1, double lon1, double dist_meter, double angle, ref double lat2, ref double lon2)
         {
             double fLat1 = lat1 * DEG2RAD;
             double fLon1 = lon1 * DEG2RAD;

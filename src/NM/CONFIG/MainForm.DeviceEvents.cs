@@ -241,7 +241,7 @@ namespace NM.CONFIG
                     }
                 case NM.SERIAL.DeviceEventType.SERVER_INFO:
                     {
-                        int idIndex=0;
+                        int userServerType=0;
 
                         String s_LteInfos = System.Text.Encoding.UTF8.GetString(e.packet, 0, e.packet.Length);
                         String[] s_LteInfo = s_LteInfos.Split(new char[] { ',' });
@@ -257,7 +257,7 @@ namespace NM.CONFIG
                             }
                         }
                         int ind = 0;
-			            int carId = 0;
+			            int serverKind = 0;
                         foreach (String str in s_LteInfo)
                         {
                             ind = ind + 1;
@@ -266,10 +266,10 @@ namespace NM.CONFIG
                             {
                                 case 1:
                                         //NTRIP=0/USER=1
-                                        carId = (System.Text.Encoding.ASCII.GetBytes(str)[0]&0x7F)-'0';
+                                        serverKind = (System.Text.Encoding.ASCII.GetBytes(str)[0]&0x7F)-'0';
                                         break;
                                 case 2:
-                                        switch(carId)
+                                        switch(serverKind)
                                         {
                                             case 0: //NTRIP
                                                 if(USER.Equals("GENERAL")) {
@@ -295,7 +295,7 @@ namespace NM.CONFIG
                                         }
                                         break;
                                 case 3:
-                                        switch(carId)
+                                        switch(serverKind)
                                         {
                                             case 0: //NTRIP
                                                 tbNTRIPPort.Text = str;
@@ -308,7 +308,7 @@ namespace NM.CONFIG
                                         break;
                                case 4:
                                         //User ID(NTRIP) or User Server Type(USER)
-                                        switch(carId)
+                                        switch(serverKind)
                                         {
                                             case 0: //NTRIP
                                                 tbUserID.Text = str;
@@ -319,16 +319,16 @@ namespace NM.CONFIG
                                                 // custom server. For types 2 and 3, the IP and port
                                                 // boxes are disabled because those come with the
                                                 // type.
-                                                idIndex = System.Text.Encoding.ASCII.GetBytes(str)[0] - '0';
+                                                userServerType = System.Text.Encoding.ASCII.GetBytes(str)[0] - '0';
 
-                                                if (idIndex == 2)
+                                                if (userServerType == 2)
                                                 {
                                                     chkRealyServer.Checked = true;
                                                     chkPositionServer.Checked = false;
                                                     tbUserServerIP.Enabled = false;
                                                     tbUserServerPort.Enabled = false;
                                                 }
-                                                else if (idIndex == 3)
+                                                else if (userServerType == 3)
                                                 {
                                                     chkRealyServer.Checked = false;
                                                     chkPositionServer.Checked = true;
@@ -347,22 +347,22 @@ namespace NM.CONFIG
                                         break;
                                 case 5:
                                         //MountPoint(NTRIP) or Request Text(USER) 
-                                        switch(carId)
+                                        switch(serverKind)
                                         {
                                             case 0: //NTRIP
                                                 tbMountPoint.Text = str;
                                                 break;
                                             case 1: //USER
-                                                // idIndex is set while field 4 is handled, so field
+                                                // userServerType is set while field 4 is handled, so field
                                                 // 5 and field 6 depend on field 4 coming first in
                                                 // the same loop. Types 0 and 1 hold string and
                                                 // binary request texts. Type 2 keeps only the text
                                                 // after the last space.
-                                                switch(idIndex)
+                                                switch(userServerType)
                                                 {
                                                     case 0:
                                                     case 1:
-                                                            if(idIndex==1)
+                                                            if(userServerType==1)
                                                                 tbBinaryRequest.Text = str;
                                                             else
                                                                 tbStringRequest.Text = str;
@@ -383,16 +383,16 @@ namespace NM.CONFIG
                                         break;
                                 case 6:
                                         //UserID(NTRIP) or Response Text(USER)
-                                        switch(carId)
+                                        switch(serverKind)
                                         {
                                             case 0: //NTRIP
                                                 break;
                                             case 1: //USER
-                                                switch(idIndex)
+                                                switch(userServerType)
                                                 {
                                                     case 0:
                                                     case 1:
-                                                            if(idIndex==1)
+                                                            if(userServerType==1)
                                                                 tbBinaryResponse.Text = str;
                                                             else
                                                                 tbStringResponse.Text = str;
@@ -415,7 +415,7 @@ namespace NM.CONFIG
                                         break;
                                 case 7:
                                         //Password(NTRIP) or GNSS Out Msg(USER)
-                                        switch(carId)
+                                        switch(serverKind)
                                         {
                                             case 0: //NTRIP
                                                 break;
@@ -483,7 +483,7 @@ namespace NM.CONFIG
                                                     chkNMEA_GNS.Checked = true;
                                         
                                                 break;
-                                            // These cases switch on carId, which only ever reaches
+                                            // These cases switch on serverKind, which only ever reaches
                                             // the 0/1 values handled above.
                                             case 2: //Reserved
                                                 break;
@@ -840,14 +840,14 @@ namespace NM.CONFIG
                         {
                             // A byte-60 value of 11 or more is treated as a Hz rate. Only 20 and
                             // 30 are kept, and any other value there becomes 20. Below 11, the
-                            // period in milliseconds is read big-endian from two bytes. Example:
-                            // 0x03,0xE8 gives 1000, shown as 1Hz.
+                            // period in milliseconds is read from bytes 14 and 15, low byte first.
+                            // Example: 0xE8,0x03 gives 1000, shown as 1Hz.
                             if (packet[60] >= 11)
                             {
                                 freq = packet[60];
                                 if (freq != 20 && freq != 30) freq = 20;
                             }
-                            else freq = (packet[WM_PAINT] << 8) | packet[14];
+                            else freq = (packet[15] << 8) | packet[14];
 
                             switch (freq) {
                                 case 2000:

@@ -242,18 +242,15 @@ namespace NM.SERIAL
                     return 0;
                 }
 
-                string tmp = DM.Substring( DM.IndexOf( "." ));
-                double deg = double.Parse(DM.Substring(DM.IndexOf(".")), NumberFormatEnUs);
-                tmp = DM.Substring(DM.IndexOf(".") - 2, 2);
+                double fraction = double.Parse(DM.Substring(DM.IndexOf(".")), NumberFormatEnUs);
                 double min = double.Parse(DM.Substring(DM.IndexOf(".") - 2, 2), NumberFormatEnUs);
-                tmp = DM.Substring(0, DM.IndexOf(".") - 2);
-                double sign = double.Parse(DM.Substring(0, DM.IndexOf(".") - 2), NumberFormatEnUs);
+                double degrees = double.Parse(DM.Substring(0, DM.IndexOf(".") - 2), NumberFormatEnUs);
                 if (Dir == "S" || Dir == "W")
-                    sign = -(sign + (min + deg) / 60);
+                    degrees = -(degrees + (min + fraction) / 60);
                 else
-                    sign += (min + deg) / 60;
+                    degrees += (min + fraction) / 60;
 
-                return sign;
+                return degrees;
             }
             catch
             {

@@ -16,7 +16,7 @@ namespace NM.SERIAL
         /// DateTime ticks are 100 ns, so this value is 10 seconds. With _TimeOut at 1, the idle
         /// check fires after 10 s without data.
         /// </summary>
-        private const long TIMER_1SEC = 100000000L;
+        private const long TIMER_10SEC = 100000000L;
 
         private long TimeSinceLastEvent;
 
@@ -209,7 +209,7 @@ namespace NM.SERIAL
                     while (com != null && com.IsOpen)
                     {
                         long diff = DateTime.Now.Ticks - TimeSinceLastEvent;
-                        if (diff > TIMER_1SEC * _TimeOut)
+                        if (diff > TIMER_10SEC * _TimeOut)
                         {
                             // A frame that stalled for a whole period is abandoned.
                             QuanoriaProtocol.Init();
