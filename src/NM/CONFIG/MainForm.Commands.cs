@@ -34,7 +34,7 @@ namespace NM.CONFIG {
             int tx_len = 0;
             // The buffer holds the payload, the six framing characters and the padding.
             char[] query_cmd = new char[(msg == null ? 0 : msg.Length) + 6 + USB_CHUNK_SIZE];
-            query_cmd[tx_len++] = 'ª';
+            query_cmd[tx_len++] = (char)QuanoriaProtocol.STX;
             // These two slots reserve room for the length, which is filled in once the payload
             // size is known.
             query_cmd[tx_len++] = (char)0;
@@ -52,7 +52,7 @@ namespace NM.CONFIG {
             // The checksum is computed by Util.CalcCharXor starting at the command byte, position
             // 3, and is written before the end marker.
             query_cmd[tx_len++] = Util.CalcCharXor(query_cmd, (char)0, 3, tx_len);
-            query_cmd[tx_len++] = 'U';
+            query_cmd[tx_len++] = (char)QuanoriaProtocol.ETX;
             // The number of zero characters added is the remainder of the frame length divided by
             // USB_CHUNK_SIZE.
             int remain = tx_len % USB_CHUNK_SIZE;
@@ -473,18 +473,18 @@ namespace NM.CONFIG {
 
             switch (m.Msg) {
                 // This message repaints the title bar indicator.
-                case 0x7E:
+                case WM_DISPLAYCHANGE:
                     SetTitleColor(100);
                     break;
-                case 0x0219:
+                case UsbNotification.WmDevicechange:
                     switch ((int)m.WParam) {
                         // Device removal.
-                        case 0x8004:
+                        case UsbNotification.DbtDeviceremovecomplete:
                             myInst.BeginInvoke(new Action(() => myInst.StopDeviceFromWndProc()));
                             break;
                         // Device arrival. The counter is raised here, before the queued scan reads
                         // it.
-                        case 0x8000:
+                        case UsbNotification.DbtDevicearrival:
                             m_nDeviceAddCount += 1;
                             myInst.BeginInvoke(new Action(() => myInst.StartScanFromWndProc()));
                             break;

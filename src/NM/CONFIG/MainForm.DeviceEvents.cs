@@ -724,16 +724,16 @@ namespace NM.CONFIG
                     statusBar1.BackColor = Color.Green;
                     StopTimeout();
                     
-                    // Byte 4 identifies which command was acknowledged. Codes 26 and 30 swap the
-                    // USB and BT current/next paths to show the switch that just happened.
+                    // Byte 4 identifies which command was acknowledged. EXT_USB_PATH and BT_PATH
+                    // swap the USB and BT current/next paths to show the switch that just happened.
                     if (e.packet.Length > 4)
                     {
-                        switch (e.packet[4])
+                        switch ((NM.SERIAL.DeviceEventType)e.packet[4])
                         {
-                            case 25:
+                            case NM.SERIAL.DeviceEventType.DR_STATUS_CHECK:
                                 break;
                             
-                            case 26:
+                            case NM.SERIAL.DeviceEventType.EXT_USB_PATH:
                                  if (tbExtUsbPathNext.Text == "LTE")
                                  {
                                     tbExtUsbPathCurr.Text = "LTE";
@@ -746,11 +746,11 @@ namespace NM.CONFIG
                                 }
                                 break;
 
-                            case 23:
+                            case NM.SERIAL.DeviceEventType.RESET:
                             // After acknowledgement of these commands, the port is closed on a
                             // separate thread, because closing from the GUI thread could block the
                             // handler.
-                            case 29:
+                            case NM.SERIAL.DeviceEventType.WDG_RESET:
                                 if (DEVICE.IsPortOpen)
                                 {
                                     Thread t = new Thread(new ThreadStart(CloseSerialOnExit));
@@ -758,7 +758,7 @@ namespace NM.CONFIG
                                 }
                                 break;
 
-                            case 30:
+                            case NM.SERIAL.DeviceEventType.BT_PATH:
                                 if (tbBTPathNext.Text == "LTE")
                                 {
                                     tbBTPathCurr.Text = "LTE";

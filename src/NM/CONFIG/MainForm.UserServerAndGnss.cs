@@ -663,9 +663,9 @@ namespace NM.CONFIG
             // Escape step two: each 0xAA or 0x55 becomes 0x5C plus the byte XOR 0x5C, so 0xAA
             // becomes 0x5C 0xF6 and 0x55 becomes 0x5C 0x09. This must run after the 0x5C pass, or
             // that pass would escape the markers added here a second time.
-            while (payload.Contains((char)0xaa) || payload.Contains((char)0x55))
+            while (payload.Contains((char)QuanoriaProtocol.STX) || payload.Contains((char)QuanoriaProtocol.ETX))
             {
-                index = payload.FindIndex(x => x == 0xaa || x == 0x55);
+                index = payload.FindIndex(x => x == QuanoriaProtocol.STX || x == QuanoriaProtocol.ETX);
                 char[] val = new char[] { (char)0x5c, payload[index] };
                 val[1] ^= (char)0x5c;
                 payload.RemoveAt(index);
@@ -740,9 +740,9 @@ namespace NM.CONFIG
                 payload.InsertRange(index, val);
             }
 
-            while (payload.Contains((char)0xaa) || payload.Contains((char)0x55))
+            while (payload.Contains((char)QuanoriaProtocol.STX) || payload.Contains((char)QuanoriaProtocol.ETX))
             {
-                index = payload.FindIndex(x => x == 0xaa || x == 0x55);
+                index = payload.FindIndex(x => x == QuanoriaProtocol.STX || x == QuanoriaProtocol.ETX);
                 char[] val = new char[]{(char)0x5c, payload[index]};
                 val[1]^=(char)0x5c;
                 payload.RemoveAt(index);

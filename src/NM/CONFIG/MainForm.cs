@@ -82,7 +82,7 @@ namespace NM.CONFIG
                 // UI thread.
                 Task.Factory.StartNew(() =>
                 {
-                    myInst.BeginInvoke(new Action(() => myInst.MainUIEventHandler(1, value)));
+                    myInst.BeginInvoke(new Action(() => myInst.MainUIEventHandler((byte)UIEvent.ToggleConnect, value)));
                 }   
                 );
             }

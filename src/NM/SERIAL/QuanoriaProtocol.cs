@@ -69,7 +69,7 @@ namespace NM.SERIAL
                 {
                     while (i < max)
                     {
-                        if(data[i] == 0xaa)
+                        if(data[i] == STX)
                         {
                             max -= i;
                             bNmea = false;
@@ -92,7 +92,7 @@ namespace NM.SERIAL
                     case 0:     // check Start of Text
                         // Offset is back at 0 after the increment below, so junk is skipped byte
                         // by byte until an STX arrives.
-                        if (data[i] != 0xaa) offset--;   // same as offset = offset - 1
+                        if (data[i] != STX) offset--;   // same as offset = offset - 1
                         break;
                     case 1:     // Lengh of Packet
                         length = data[i];
@@ -127,7 +127,7 @@ namespace NM.SERIAL
                         }
                         else if (offset == (length + 3+1))    
                         {   // ETX
-                            if (data[i] == 0x55)
+                            if (data[i] == ETX)
                             {
                                 // The payload excludes the command byte held in buffer[0].
                                 obj.FireEvent((DeviceEventType)command, buffer.Skip(1).Take(length-1).ToArray());

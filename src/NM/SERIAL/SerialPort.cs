@@ -180,7 +180,7 @@ namespace NM.SERIAL
         }
         #endregion
 
-        private static byte[] beacon_packet = new byte[] {0xAA, 0x00, 0x00, 0x00, 0x55 };
+        private static byte[] beacon_packet = new byte[] {QuanoriaProtocol.STX, 0x00, 0x00, 0x00, QuanoriaProtocol.ETX };
 
         #region Methods
 
