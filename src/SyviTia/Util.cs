@@ -232,7 +232,7 @@ namespace SyviTia
         /// </summary>
         public static double GpsTimeDiffDouble(double dTime1, double dTime2)
         {
-            ulong utime1 = (ulong)(dTime1 * 100); ;
+            ulong utime1 = (ulong)(dTime1 * 100);
             ulong utime2 = (ulong)(dTime2 * 100);
 
             if (utime2 < utime1) {
@@ -243,14 +243,14 @@ namespace SyviTia
 
             double time1, time2;
             time1 = (double)(utime1 / 1000000) * 3600; // hours
-            time1 += (double)(utime1 / 10000 % 100 * 60);
-            time1 += (double)(((double)((double)utime1 % 10000)/100));
+            time1 += utime1 / 10000 % 100 * 60;
+            time1 += (double)utime1 % 10000 / 100;
 
             time2 = (double)(utime2 / 1000000) * 3600; // hours
-            time2 += (double)(utime2 / 10000 % 100 * 60);
-            time2 += (double)(((double)((double)utime2 % 10000)/100));            
+            time2 += utime2 / 10000 % 100 * 60;
+            time2 += (double)utime2 % 10000 / 100;            
             
-            return (double)(time2 - time1); // unit:seconds
+            return time2 - time1; // unit:seconds
         }
 
         public static double CalcDist(double lat1, double lon1, double lat2, double lon2)
@@ -409,8 +409,8 @@ position: 37°22'19.88'', 126°59'17.77'' ==> DMM: 3722.3313333, 12659.296166666
                     // When the new text would exceed MaxLength, the first tenth of MaxLength
                     // characters is dropped, for example 3276 characters when MaxLength is 32767.
                     if ((txtBox.TextLength + strLog.Length) > txtBox.MaxLength) {
-                        string StringText = (System.String)txtBox.Text;
-                        txtBox.Text = StringText.Substring(Math.Min(StringText.Length, (int)((float)txtBox.MaxLength * 0.1f)));
+                        string StringText = txtBox.Text;
+                        txtBox.Text = StringText.Substring(Math.Min(StringText.Length, (int)(txtBox.MaxLength * 0.1f)));
                     }
                     // AppendText moves the caret to the end and scrolls there; assigning Text
                     // instead leaves the view where the control puts it.
@@ -424,8 +424,8 @@ position: 37°22'19.88'', 126°59'17.77'' ==> DMM: 3722.3313333, 12659.296166666
             }
             else {
                 if ((txtBox.TextLength + strLog.Length) > txtBox.MaxLength) {
-                    string StringText = (System.String)txtBox.Text;
-                    txtBox.Text = StringText.Substring(Math.Min(StringText.Length, (int)((float)txtBox.MaxLength * 0.1f)));
+                    string StringText = txtBox.Text;
+                    txtBox.Text = StringText.Substring(Math.Min(StringText.Length, (int)(txtBox.MaxLength * 0.1f)));
                 }
                 if (isAutoScroll) {
                     txtBox.AppendText(strLog);
@@ -452,8 +452,8 @@ position: 37°22'19.88'', 126°59'17.77'' ==> DMM: 3722.3313333, 12659.296166666
                     // The overflow check leaves out the time stamp length, so the appended text
                     // can still go slightly past MaxLength.
                     if ((txtBox.TextLength + strLog.Length) > txtBox.MaxLength) {
-                        string StringText = (System.String)txtBox.Text;
-                        txtBox.Text = StringText.Substring(Math.Min(StringText.Length, (int)((float)txtBox.MaxLength * 0.1f)));
+                        string StringText = txtBox.Text;
+                        txtBox.Text = StringText.Substring(Math.Min(StringText.Length, (int)(txtBox.MaxLength * 0.1f)));
                     }
                     if (isAutoScroll) {
                         txtBox.AppendText(strTimeStamp + strLog);
@@ -465,8 +465,8 @@ position: 37°22'19.88'', 126°59'17.77'' ==> DMM: 3722.3313333, 12659.296166666
             }
             else {
                 if ((txtBox.TextLength + strLog.Length) > txtBox.MaxLength) {
-                    string StringText = (System.String)txtBox.Text;
-                    txtBox.Text = StringText.Substring(Math.Min(StringText.Length, (int)((float)txtBox.MaxLength * 0.1f)));
+                    string StringText = txtBox.Text;
+                    txtBox.Text = StringText.Substring(Math.Min(StringText.Length, (int)(txtBox.MaxLength * 0.1f)));
                 }
                 if (isAutoScroll) {
                     txtBox.AppendText(strTimeStamp + strLog);

@@ -168,7 +168,7 @@ namespace NM.CONFIG {
             {
                 // This runs on every keystroke, so the mount point is saved as it is typed. The
                 // other fields are saved only when Enter is pressed.
-                key.SetValue("MountPoint", ((TextBox)sender).Text.ToString(), RegistryValueKind.String);
+                key.SetValue("MountPoint", ((TextBox)sender).Text, RegistryValueKind.String);
                 key.Close();
             }
         }
@@ -180,7 +180,7 @@ namespace NM.CONFIG {
                 if (key != null) key = key.OpenSubKey(@"Ntrip", true);
                 if (key != null)
                 {
-                    key.SetValue("IP", ((TextBox)sender).Text.ToString(), RegistryValueKind.String);
+                    key.SetValue("IP", ((TextBox)sender).Text, RegistryValueKind.String);
                     key.Close();
                 }
             
@@ -194,7 +194,7 @@ namespace NM.CONFIG {
                 if (key != null) key = key.OpenSubKey(@"Ntrip", true);
                 if (key != null)
                 {
-                    key.SetValue("Port", ((TextBox)sender).Text.ToString(), RegistryValueKind.String);
+                    key.SetValue("Port", ((TextBox)sender).Text, RegistryValueKind.String);
                     key.Close();
                 }
             
@@ -208,15 +208,15 @@ namespace NM.CONFIG {
                 if (key != null) key = key.OpenSubKey(@"Ntrip", true);
                 if (key != null)
                 {
-                    key.SetValue("UserID", ((TextBox)sender).Text.ToString(), RegistryValueKind.String);
+                    key.SetValue("UserID", ((TextBox)sender).Text, RegistryValueKind.String);
                     // IP and Port are filled from the current controls only when they have not
                     // been stored yet, so an earlier Enter on those fields keeps priority.
                     if (key.GetValue("IP") == null)
                     {
-                        if (USER.Equals("GENERAL")) key.SetValue("IP", cmbNTRIPServerIP.Text.ToString(), RegistryValueKind.String);
-                        else key.SetValue("IP", tbNTRIPServerIP.Text.ToString(), RegistryValueKind.String);
+                        if (USER.Equals("GENERAL")) key.SetValue("IP", cmbNTRIPServerIP.Text, RegistryValueKind.String);
+                        else key.SetValue("IP", tbNTRIPServerIP.Text, RegistryValueKind.String);
                     }
-                    if (key.GetValue("Port") == null) key.SetValue("Port", tbNTRIPPort.Text.ToString(), RegistryValueKind.String);
+                    if (key.GetValue("Port") == null) key.SetValue("Port", tbNTRIPPort.Text, RegistryValueKind.String);
                     key.Close();
                 }
             
@@ -230,7 +230,7 @@ namespace NM.CONFIG {
                 if (key != null) key = key.OpenSubKey(@"Ntrip", true);
                 if (key != null)
                 {
-                    key.SetValue("Password", ((TextBox)sender).Text.ToString(), RegistryValueKind.String);
+                    key.SetValue("Password", ((TextBox)sender).Text, RegistryValueKind.String);
                     key.Close();
                 }
             
@@ -244,8 +244,8 @@ namespace NM.CONFIG {
 
         private void BtnGGA_Click(object sender, EventArgs e) {
             // Both coordinates are needed. The message names whichever one is missing.
-            if (tbLatitude.Text.Length == 0 || tbLongitude.Text.ToString().Length == 0) {
-                if (tbLatitude.Text.Length == 0 && tbLongitude.Text.ToString().Length == 0)
+            if (tbLatitude.Text.Length == 0 || tbLongitude.Text.Length == 0) {
+                if (tbLatitude.Text.Length == 0 && tbLongitude.Text.Length == 0)
                     System.Windows.Forms.MessageBox.Show("Please describe desired latitude and longitude values!!!\r\n");
                 else if (tbLatitude.Text.Length == 0)
                     System.Windows.Forms.MessageBox.Show("Please describe a desired latitude value!!!\r\n");
@@ -317,7 +317,7 @@ namespace NM.CONFIG {
             if (key != null) key = key.OpenSubKey(@"Ntrip", true);
             if (key != null)
             {
-                key.SetValue("Latitude", ((TextBox)sender).Text.ToString(), RegistryValueKind.String);
+                key.SetValue("Latitude", ((TextBox)sender).Text, RegistryValueKind.String);
                 key.Close();
             }
         }
@@ -329,7 +329,7 @@ namespace NM.CONFIG {
             if (key != null) key = key.OpenSubKey(@"Ntrip", true);
             if (key != null)
             {
-                key.SetValue("Longitude", ((TextBox)sender).Text.ToString(), RegistryValueKind.String);
+                key.SetValue("Longitude", ((TextBox)sender).Text, RegistryValueKind.String);
                 key.Close();
             }
         }

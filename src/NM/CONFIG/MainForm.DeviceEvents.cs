@@ -217,7 +217,7 @@ namespace NM.CONFIG
                                         {
                                             cmbNTRIPServerIP.SelectedIndex = 3;
                                             cmbNTRIPServerIP.Text = str;
-                                            cmbNTRIPServerIP.Items[3] = (object)str;
+                                            cmbNTRIPServerIP.Items[3] = str;
                                         }
                                     }
                                     else
@@ -603,28 +603,28 @@ namespace NM.CONFIG
                     // for the eight message slots, so the packet must hold at least 9 bytes.
                     if (cmbGpsCom.SelectedIndex == e.packet[0]) {
                         int ind = 0;
-                        cmbOutMsg1.SelectedIndex = (int)e.packet[1 + ind];
+                        cmbOutMsg1.SelectedIndex = e.packet[1 + ind];
                         lblOutMsg1.Text = TBL_NMEA_OUTMSG[ind];
                         ind++;
-                        cmbOutMsg2.SelectedIndex = (int)e.packet[1 + ind];
+                        cmbOutMsg2.SelectedIndex = e.packet[1 + ind];
                         lblOutMsg2.Text = TBL_NMEA_OUTMSG[ind];
                         ind++;
-                        cmbOutMsg3.SelectedIndex = (int)e.packet[1 + ind];
+                        cmbOutMsg3.SelectedIndex = e.packet[1 + ind];
                         lblOutMsg3.Text = TBL_NMEA_OUTMSG[ind];
                         ind++;
-                        cmbOutMsg4.SelectedIndex = (int)e.packet[1 + ind];
+                        cmbOutMsg4.SelectedIndex = e.packet[1 + ind];
                         lblOutMsg4.Text = TBL_NMEA_OUTMSG[ind];
                         ind++;
-                        cmbOutMsg5.SelectedIndex = (int)e.packet[1 + ind];
+                        cmbOutMsg5.SelectedIndex = e.packet[1 + ind];
                         lblOutMsg5.Text = TBL_NMEA_OUTMSG[ind];
                         ind++;
-                        cmbOutMsg6.SelectedIndex = (int)e.packet[1 + ind];
+                        cmbOutMsg6.SelectedIndex = e.packet[1 + ind];
                         lblOutMsg6.Text = TBL_NMEA_OUTMSG[ind];
                         ind++;
-                        cmbOutMsg7.SelectedIndex = (int)e.packet[1 + ind];
+                        cmbOutMsg7.SelectedIndex = e.packet[1 + ind];
                         lblOutMsg7.Text = TBL_NMEA_OUTMSG[ind];
                         ind++;
-                        cmbOutMsg8.SelectedIndex = (int)e.packet[1 + ind];
+                        cmbOutMsg8.SelectedIndex = e.packet[1 + ind];
                         lblOutMsg8.Text = TBL_NMEA_OUTMSG[ind];
                         ind++;
                     }
@@ -1135,12 +1135,12 @@ namespace NM.CONFIG
                 DEVICE);
 
             // Hosts starting with "fkp" request the source table in the alternate mode.
-            NTRIP.SourceTable table = gNTRIP.GetSourceTable((ip.StartsWith("fkp") ? true : false));
+            NTRIP.SourceTable table = gNTRIP.GetSourceTable(ip.StartsWith("fkp"));
             if (table != null)
             {
                 if (table.DataStreams.Count > 0)
                 {
-                    dataGridView1.DataSource = (object)table.DataStreams;
+                    dataGridView1.DataSource = table.DataStreams;
                 }
                 else
                     MessageBox.Show("Sourcetable doesn't contain any Source");

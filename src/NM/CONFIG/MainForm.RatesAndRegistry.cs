@@ -387,7 +387,7 @@ namespace NM.CONFIG
                     {
                         // Saving only happens when both registry keys already exist.
                         // LoadRegistryValues creates them at startup.
-                        key.SetValue("IP", (sender as ComboBox).Text.ToString(), RegistryValueKind.String);
+                        key.SetValue("IP", (sender as ComboBox).Text, RegistryValueKind.String);
                         key.Close();
                     }
                     if (USER.Equals("GENERAL"))
@@ -405,7 +405,7 @@ namespace NM.CONFIG
                         gNTRIP = new NTRIPClient(new IPEndPoint(ip, int.Parse(tbNTRIPPort.Text)), DEVICE);
                         // A host name starting with "fkp" asks for the source table in a different
                         // mode.
-                        SourceTable st = gNTRIP.GetSourceTable(cmbNTRIPServerIP.Text.StartsWith("fkp") ? true : false);
+                        SourceTable st = gNTRIP.GetSourceTable(cmbNTRIPServerIP.Text.StartsWith("fkp"));
                         // The mount point of the last stream in the table is used. A failed request
                         // or a table without streams leaves the box as it is.
                         if (st != null && st.DataStreams.Count > 0)
@@ -436,7 +436,7 @@ namespace NM.CONFIG
                 key = key.OpenSubKey("Ntrip", true);
             if (key != null)
             {
-                key.SetValue("IP", (sender as ComboBox).Text.ToString(), RegistryValueKind.String);
+                key.SetValue("IP", (sender as ComboBox).Text, RegistryValueKind.String);
                 key.Close();
                 // Clearing the text puts the placeholder back in slot 3. Otherwise slot 3 shows
                 // the typed address, so it is still listed after the combo loses focus.

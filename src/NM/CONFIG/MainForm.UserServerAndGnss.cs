@@ -377,7 +377,7 @@ namespace NM.CONFIG
                 if (os != null)
                     os = os.OpenSubKey("Ntrip", true);
                 if(os != null) {
-                    os.SetValue("PreviousID", tbCustomID.Text.ToString(), RegistryValueKind.String);
+                    os.SetValue("PreviousID", tbCustomID.Text, RegistryValueKind.String);
                     os.Close();
                 }
             }
@@ -702,14 +702,14 @@ namespace NM.CONFIG
             UBLOX.UBXCFG.curRATEFreq = (int)freq;
             UBLOX.UBXCFG.setRATEFreq(freq);
 
-            UBLOX.UBXCFG.setGGAFreq(nPort, (ushort)cmbOutMsg1.SelectedIndex, freq);
-            UBLOX.UBXCFG.setGSAFreq(nPort, (ushort)cmbOutMsg2.SelectedIndex, freq);
-            UBLOX.UBXCFG.setGSTFreq(nPort, (ushort)cmbOutMsg3.SelectedIndex, freq);
-            UBLOX.UBXCFG.setGSVFreq(nPort, (ushort)cmbOutMsg4.SelectedIndex, freq);
-            UBLOX.UBXCFG.setRMCFreq(nPort, (ushort)cmbOutMsg5.SelectedIndex, freq);
-            UBLOX.UBXCFG.setVTGFreq(nPort, (ushort)cmbOutMsg6.SelectedIndex, freq);
-            UBLOX.UBXCFG.setGLLFreq(nPort, (ushort)cmbOutMsg7.SelectedIndex, freq);
-            UBLOX.UBXCFG.setGNSFreq(nPort, (ushort)cmbOutMsg8.SelectedIndex, freq);
+            UBLOX.UBXCFG.setGGAFreq(nPort, cmbOutMsg1.SelectedIndex, freq);
+            UBLOX.UBXCFG.setGSAFreq(nPort, cmbOutMsg2.SelectedIndex, freq);
+            UBLOX.UBXCFG.setGSTFreq(nPort, cmbOutMsg3.SelectedIndex, freq);
+            UBLOX.UBXCFG.setGSVFreq(nPort, cmbOutMsg4.SelectedIndex, freq);
+            UBLOX.UBXCFG.setRMCFreq(nPort, cmbOutMsg5.SelectedIndex, freq);
+            UBLOX.UBXCFG.setVTGFreq(nPort, cmbOutMsg6.SelectedIndex, freq);
+            UBLOX.UBXCFG.setGLLFreq(nPort, cmbOutMsg7.SelectedIndex, freq);
+            UBLOX.UBXCFG.setGNSFreq(nPort, cmbOutMsg8.SelectedIndex, freq);
 
             List<char> payload = new List<char>();
             //preu

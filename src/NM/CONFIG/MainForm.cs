@@ -103,8 +103,7 @@ namespace NM.CONFIG
                     // cleared so values from the previous connection are not left on screen.
                     if (text == "CONNECT")
                     {
-                        EventArgs e = new EventArgs();
-                        BtnInfoClear_Click(null, e);
+                        BtnInfoClear_Click(null, EventArgs.Empty);
                     }
                     scan_running = true;
                     break;
@@ -526,7 +525,7 @@ namespace NM.CONFIG
             InitializeComponent();
             // USER is fixed to "GENERAL", so this build always shows the server-IP combo box
             // instead of the free-text box.
-            if (USER.Equals("GENERAL") == true)
+            if (USER.Equals("GENERAL"))
             {
                 cmbNTRIPServerIP.Visible = true;
                 tbNTRIPServerIP.Visible = false;
@@ -664,7 +663,7 @@ namespace NM.CONFIG
             // A port is closed on a separate thread only when it is open at a baud rate above 600.
             // The reopen below waits for that close, which would otherwise undo it; the form keeps
             // handling its messages meanwhile, as packets still under way are handed to it.
-            if (DEVICE.IsPortOpen == true && DEVICE.DevicePort != null && DEVICE.DevicePort.BaudRate > 600) // 같은 Port이며, 600 이하가 아니면 내부 CLOSE
+            if (DEVICE.IsPortOpen && DEVICE.DevicePort != null && DEVICE.DevicePort.BaudRate > 600) // 같은 Port이며, 600 이하가 아니면 내부 CLOSE
             {
                 Thread closeTask = new Thread(new ThreadStart(CloseSerialOnExit));
                 closeTask.Start();
