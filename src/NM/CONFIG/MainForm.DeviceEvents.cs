@@ -898,29 +898,21 @@ namespace NM.CONFIG
 
 
                             
-                            int idx = UBLOX.UBXCFG.getRetrnFreq(packet[20], freq_idx);
-                            cmbOutMsg1.SelectedIndex = idx;
+                            cmbOutMsg1.SelectedIndex = UBLOX.UBXCFG.getRetrnFreq(packet[20], freq_idx);
 
-                            idx = UBLOX.UBXCFG.getRetrnFreq(packet[25], freq_idx);
-                            cmbOutMsg2.SelectedIndex = idx;
+                            cmbOutMsg2.SelectedIndex = UBLOX.UBXCFG.getRetrnFreq(packet[25], freq_idx);
 
-                            idx = UBLOX.UBXCFG.getRetrnFreq(packet[30], freq_idx);
-                            cmbOutMsg3.SelectedIndex = idx;
+                            cmbOutMsg3.SelectedIndex = UBLOX.UBXCFG.getRetrnFreq(packet[30], freq_idx);
 
-                            idx = UBLOX.UBXCFG.getRetrnFreq(packet[35], freq_idx);
-                            cmbOutMsg4.SelectedIndex = idx;
+                            cmbOutMsg4.SelectedIndex = UBLOX.UBXCFG.getRetrnFreq(packet[35], freq_idx);
 
-                            idx = UBLOX.UBXCFG.getRetrnFreq(packet[40], freq_idx);
-                            cmbOutMsg5.SelectedIndex = idx;
+                            cmbOutMsg5.SelectedIndex = UBLOX.UBXCFG.getRetrnFreq(packet[40], freq_idx);
 
-                            idx = UBLOX.UBXCFG.getRetrnFreq(packet[45], freq_idx);
-                            cmbOutMsg6.SelectedIndex = idx; 
+                            cmbOutMsg6.SelectedIndex = UBLOX.UBXCFG.getRetrnFreq(packet[45], freq_idx);
 
-                            idx = UBLOX.UBXCFG.getRetrnFreq(packet[50], freq_idx);
-                            cmbOutMsg7.SelectedIndex = idx;
+                            cmbOutMsg7.SelectedIndex = UBLOX.UBXCFG.getRetrnFreq(packet[50], freq_idx);
 
-                            idx = UBLOX.UBXCFG.getRetrnFreq(packet[55], freq_idx);
-                            cmbOutMsg8.SelectedIndex = idx; 
+                            cmbOutMsg8.SelectedIndex = UBLOX.UBXCFG.getRetrnFreq(packet[55], freq_idx);
 
                         }
                         else if (cls_id[0] == 0x05 && cls_id[1] == 0x01) 
